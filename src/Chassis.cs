@@ -124,11 +124,11 @@ namespace RC600A
             myChassisSocket.TCPCommand += new TCPCommandEventHandler(myChassisSocket_TCPCommand);
             // Replies come back asynchronously through myChassisSocket_TCPCommand. The card panels
             // are built later, when the first system settings arrive.
-            this.Creater.Server.Send(strIPAddress, UserTypes.COMM_RC600A_REQ_CONN_INFO, "Requesting this Systems Connection Info");
-            this.Creater.Server.Send(strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAME, "Requesting this System Name");
-            this.Creater.Server.Send(strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAMES, "Requesting this Systems Names");
-            this.Creater.Server.Send(strIPAddress, UserTypes.COMM_RC600A_REQ_PRELOAD_FILENAME, "Requesting Last Loaded System Preset File Name");
-            this.Creater.Server.Send(strIPAddress, UserTypes.COMM_RC600A_REQ_APP_PREFERENCES, "Requesting Preferences");
+            this.Creater.Server.Send(strIPAddress, Constants.rCONNINFO, "Requesting this Systems Connection Info");
+            this.Creater.Server.Send(strIPAddress, Constants.rSYSNME, "Requesting this System Name");
+            this.Creater.Server.Send(strIPAddress, Constants.rSYSNAMES, "Requesting this Systems Names");
+            this.Creater.Server.Send(strIPAddress, Constants.rPRSTNAME, "Requesting Last Loaded System Preset File Name");
+            this.Creater.Server.Send(strIPAddress, Constants.rPREFERNCES, "Requesting Preferences");
             this.Visible = true;
 
         }
@@ -725,7 +725,7 @@ namespace RC600A
                 connectionType = "(NP)";
           
             }
-            else if (this.myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.Requesting)
+            else if (this.myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.RequestPending)
             {
                 connectionType = "(RQ)";
            
@@ -886,7 +886,7 @@ namespace RC600A
                                         part1 = "Combiner";
                                         // The zero variant is chosen by the command data, not by
                                         // the address.
-                                        if (e.CmdData == UserTypes.COMMAND_MODULE_STATUS_CMBR_ZERO)
+                                        if (e.CmdData == "CMBZRO")
                                         {
                                             this.Configuring = new Configuring(this, part1 + " " + str + " ZERO");
 
@@ -930,7 +930,7 @@ namespace RC600A
                                     case "0205":
                                         str = "2";
                                         part1 = "Combiner";
-                                        if (e.CmdData == UserTypes.COMMAND_MODULE_STATUS_CMBR_ZERO)
+                                        if (e.CmdData == "CMBZRO")
                                         {
                                             this.Configuring = new Configuring(this, part1 + " " + str + " ZERO");
 
@@ -990,14 +990,14 @@ namespace RC600A
 
             switch (e.CmdType)
             {
-                case UserTypes.COMM_RC600A_RCVD_CARD_CONFIG:
+                case Constants.sSYSCFG:
                     this.MySystem.SysCardConfig = (UserTypes.CardInfoType[])e.DataObj;
                     // Receiving the card layout triggers the settings request. The settings reply
                     // is what builds the panels.
-                    this.Creater.Server.Send(e.ChassisAddress, UserTypes.COMM_RC600A_REQ_SYS_SETTINGS, "Requesting System Settings");
+                    this.Creater.Server.Send(e.ChassisAddress, Constants.rSYSSETT, "Requesting System Settings");
                     break;
 
-                case UserTypes.COMM_RC600A_RCVD_SYS_NAMES:
+                case Constants.sSYSNAMES:
                     this.MySystem.SysNames = (SystemNaming)e.DataObj;
                     UpdateSystemNames();
                     //If an abnormal SystemName is entered the following line will print an error thus the "try/catch" block
@@ -1018,7 +1018,7 @@ namespace RC600A
                     this.Creater.AdjustWindowSize();
                     break;
 
-                case UserTypes.COMM_RC600A_RCVD_SYS_SETTINGS:
+                case Constants.sSYSSETT:
                     // This searches the creator's list for the entry with this form's IP address.
                     // The search stops at the first null entry.
                     while (((this.Creater)).ChassisSystemList[i] != null &&
@@ -1046,7 +1046,7 @@ namespace RC600A
                     this.MySystem.SysSett = (SystemSettings)e.DataObj;
                     break;
 
-                case UserTypes.COMM_RC600A_SENDING_CONNECTION_REQUEST:
+                case Constants.rCONNREQ:
                     ConnRequestWindow connReq = new ConnRequestWindow(this,
                         (ConnectionRequest)e.DataObj);
                     connReq.Show();
@@ -1055,7 +1055,7 @@ namespace RC600A
                         ((ConnectionRequest)e.DataObj).strSystemName + " at " +
                         ((ConnectionRequest)e.DataObj).strChassisIP);
                     break;
-                case UserTypes.COMM_RC600A_RCVD_CONNECTION_INFO:
+                case Constants.sCONNINFO:
                     // Fields are copied into the existing ChassisConnectionInfo rather than
                     // replacing it, so the settings object is kept and only its two behaviours
                     // change.
@@ -1069,37 +1069,37 @@ namespace RC600A
                     // until rights are granted.
                     if (this.ChassisConnectionInfo.myConnectionType == ConnectionType.FullCtrl)
                     {
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAME, "Requesting this System Name");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAMES, "Requesting this Systems Names");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_CARD_CONFIG, "Requesting this Systems Card Config");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_VIDEO_OUT_CONFIG, "Requesting Custom Video Output Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNME, "Requesting this System Name");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNAMES, "Requesting this Systems Names");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSCFG, "Requesting this Systems Card Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rCVIDCFG, "Requesting Custom Video Output Config");
                     }
                     else if (this.ChassisConnectionInfo.myConnectionType == ConnectionType.StatusOnly ||
                         this.ChassisConnectionInfo.myConnectionType == ConnectionType.RemoteLockout)
                     {
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAME, "Requesting this System Name");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAMES, "Requesting this Systems Names");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_CARD_CONFIG, "Requesting this Systems Card Config");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_VIDEO_OUT_CONFIG, "Requesting Custom Video Output Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNME, "Requesting this System Name");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNAMES, "Requesting this Systems Names");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSCFG, "Requesting this Systems Card Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rCVIDCFG, "Requesting Custom Video Output Config");
                     }
                     else
                     {
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAME, "Requesting this System Name");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAMES, "Requesting this Systems Names");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNME, "Requesting this System Name");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNAMES, "Requesting this Systems Names");
                     }
                     // The menu enables follow the rights just received, and so does any open
                     // control window.
                     this.SetControlEnables();
                     break;
 
-                case UserTypes.COMM_RC600A_SENDING_CONNECTION_SETTINGS:
+                case Constants.sCONNSETT:
                     ConnectionSettings tmpSett = (ConnectionSettings)e.DataObj;
                     this.ChassisConnectionInfo.myConnectionSettings.ConnectBehavior = tmpSett.ConnectBehavior;
                     this.ChassisConnectionInfo.myConnectionSettings.TimeOutBehavior = tmpSett.TimeOutBehavior;
                     break;
 
 
-                case UserTypes.COMM_RC600A_SENDING_CONNECTION_INFO:
+                case Constants.sCONNREQ:
                     // The granted rank and type come from the reply to this client's own request,
                     // not from a ConnectionInfo.
                     this.ChassisConnectionInfo.myConnectionRank = ((ConnectionRequest)e.DataObj).ConnRankGranted;
@@ -1113,56 +1113,56 @@ namespace RC600A
 
                     if (this.ChassisConnectionInfo.myConnectionType == ConnectionType.FullCtrl)
                     {
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAME, "Requesting this System Name");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAMES, "Requesting this Systems Names");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_CARD_CONFIG, "Requesting this Systems Card Config");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_VIDEO_OUT_CONFIG, "Requesting Custom Video Output Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNME, "Requesting this System Name");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNAMES, "Requesting this Systems Names");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSCFG, "Requesting this Systems Card Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rCVIDCFG, "Requesting Custom Video Output Config");
                     }
                     else if (this.ChassisConnectionInfo.myConnectionType == ConnectionType.StatusOnly ||
                         this.ChassisConnectionInfo.myConnectionType == ConnectionType.RemoteLockout)
                     {
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAME, "Requesting this System Name");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAMES, "Requesting this Systems Names");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_CARD_CONFIG, "Requesting this Systems Card Config");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_VIDEO_OUT_CONFIG, "Requesting Custom Video Output Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNME, "Requesting this System Name");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNAMES, "Requesting this Systems Names");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSCFG, "Requesting this Systems Card Config");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rCVIDCFG, "Requesting Custom Video Output Config");
                     }
                     else
                     {
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAME, "Requesting this System Name");
-                        this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_REQ_SYS_NAMES, "Requesting this Systems Names");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNME, "Requesting this System Name");
+                        this.Creater.Server.Send(this.strIPAddress, Constants.rSYSNAMES, "Requesting this Systems Names");
                     }
                     this.SetControlEnables();
                     break;
 
 
                 /* Setting *********************************************************/
-                case UserTypes.COMM_RC600A_RCVD_RCVR_SETTINGS:
+                case Constants.sRCVSETT:
                     // Per-channel updates change the shared settings object in place. e.Chan picks
                     // the slot.
                     this.MySystem.SysSett.SetRcvrSetting((RcvrSettings)e.DataObj, e.Chan);
                     break;
 
-                case UserTypes.COMM_RC600A_RCVD_CMBR_SETTINGS:
+                case Constants.sCMBSETT:
                     this.MySystem.SysSett.SetCmbrSetting((CmbrSettings)e.DataObj, e.Chan);
                     break;
 
-                case UserTypes.COMM_RC600A_RCVD_TAPE_SETTINGS:
+                case Constants.sTPESETT:
                     this.MySystem.SysSett.SetTapeSetting((TapeSettings)e.DataObj, e.Chan);
                     break;
 
-                case UserTypes.COMM_RC600A_RCVD_AUDIOSC_SETTINGS:
+                case Constants.sASCSETT:
                     this.MySystem.SysSett.SetAudioSCSetting((AudioSCSettings)e.DataObj, e.Chan);
                     break;
 
-                case UserTypes.COMM_RC600A_RCVD_DEMOD_SETTINGS:
+                case Constants.sDMDSETT:
                     this.MySystem.SysSett.SetDemodSetting((DemodSettings)e.DataObj, e.Chan);
                     break;
-                case UserTypes.COMM_RC600A_RCVD_VIDEO_OUTPUT_CONFIGS:
+                case Constants.sCVIDCFG:
                     this.CustomVidOutputs = (CustomVidConfigs)e.DataObj;
                     //Base the custom event on receiving the configs!
                     this.OnVidConfigUpdated(new System.EventArgs());
                     break;
-                case UserTypes.COMM_RC600A_RCVD_APP_PREFERENCES:
+                case Constants.sPREFERNCES:
                     // Slot 0 holds the tenths-of-dB RSSI flag and slot 1 holds the
                     // preset-name-as-system-name flag. The array must have at least two entries.
                     bBool = (bool[])e.DataObj;
@@ -1170,7 +1170,7 @@ namespace RC600A
                     this.boolSystemNameIsPresetName = bBool[1];
                     break;
                 /* Filename *********************************************************/
-                case UserTypes.COMM_RC600A_RCVD_CUST_FILENAME:
+                case Constants.sPRSTNAME:
                     this.strFileName = (string)e.DataObj;
                     // The title is rebuilt so the preset name appears or disappears.
                     this.UpdateSystemNames();
@@ -1221,7 +1221,7 @@ namespace RC600A
                     this.menuShutdown.Enabled = false;
                     this.menuItem_CtrlWindow.Enabled = false;
                 }
-                else if (this.myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.Requesting)
+                else if (this.myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.RequestPending)
                 {
                     this.menuShutdown.Enabled = false;
                     this.menuItem_CtrlWindow.Enabled = false;
@@ -1269,7 +1269,7 @@ namespace RC600A
             // The shutdown is sent and logged only after the operator confirms with OK.
             if (DialogResult.OK == MessageBox.Show("Are You Sure You Want To Shutdown the unit at " + this.strIPAddress + " ?", "CONFIRM", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
             {
-                this.Creater.Server.Send(this.strIPAddress, UserTypes.COMM_RC600A_SYSTEM_SHUTDOWN, "Remote Shutdown System");
+                this.Creater.Server.Send(this.strIPAddress, Constants.sRMTSHDN, "Remote Shutdown System");
                 this.Creater.NtwrkEventLog.WriteToLog("Unit at " + this.strIPAddress + " was issued Shutdown command.");
             }
         }

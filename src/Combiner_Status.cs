@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using RC600A;
-using Chassis_Commands;
 
 namespace RC600A
 {
@@ -15,6 +14,7 @@ namespace RC600A
     /// </summary>
     public class Combiner_Status : System.Windows.Forms.UserControl
     {
+        public const int NUM_CHANNELS = 2, NUM_CMBR_INFO = 2;
         #region Local Variables
 
         private Chassis Creater;

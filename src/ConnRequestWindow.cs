@@ -344,13 +344,13 @@ namespace RC600A
                     myCreater.myChassisSocket.myConnectionInfo.myConnectionType = ConnectionType.StatusOnly;
                 // The updated local connection info is sent before the request response, so the
                 // chassis sees the demotion before the new Primary.
-                myCreater.Creater.Server.Send(myConnRequest.strChassisIP, (byte)Commands.UpdateConnectionInfo, myCreater.myChassisSocket.myConnectionInfo);
+                myCreater.Creater.Server.Send(myConnRequest.strChassisIP, Constants.sCONNINFO, myCreater.myChassisSocket.myConnectionInfo);
                 myCreater.Creater.UpdateClientList();
                 myCreater.SetControlEnables();
             }
             // Sent for every rank, using the rank and type the radio handlers stored in the
             // request.
-            myCreater.Creater.Server.Send(myConnRequest.strChassisIP, (byte)Commands.ConnRequestResponse, myConnRequest);
+            myCreater.Creater.Server.Send(myConnRequest.strChassisIP, Constants.sCONNREQ, myConnRequest);
             myCreater.Creater.NtwrkEventLog.WriteToLog("Responded to Connection Permissions Request to unit " + myConnRequest.strSystemName +
                 " at " + myConnRequest.strChassisIP +
                 " from Remote Connection at " + myConnRequest.strReqFromRemoteIP);
@@ -375,7 +375,7 @@ namespace RC600A
                     myCreater.myChassisSocket.myConnectionInfo.myConnectionRank = ConnectionRank.Secondary;
                     if (myCreater.myChassisSocket.myConnectionInfo.myConnectionType != ConnectionType.RemoteLockout)
                         myCreater.myChassisSocket.myConnectionInfo.myConnectionType = ConnectionType.StatusOnly;
-                    myCreater.Creater.Server.Send(myConnRequest.strChassisIP, (byte)Commands.UpdateConnectionInfo, myCreater.myChassisSocket.myConnectionInfo);
+                    myCreater.Creater.Server.Send(myConnRequest.strChassisIP, Constants.sCONNINFO, myCreater.myChassisSocket.myConnectionInfo);
                     myCreater.Creater.UpdateClientList();
                     myCreater.SetControlEnables();
                     break;
@@ -392,7 +392,7 @@ namespace RC600A
                     myConnRequest.ConnTypeGranted = ConnectionType.None;
                     break;
             }
-            myCreater.Creater.Server.Send(myConnRequest.strChassisIP, (byte)Commands.ConnRequestResponse, myConnRequest);
+            myCreater.Creater.Server.Send(myConnRequest.strChassisIP, Constants.sCONNREQ, myConnRequest);
             myCreater.Creater.NtwrkEventLog.WriteToLog(
                 "Auto Timeout Response sent for Connection Permissions Request to unit " + myConnRequest.strSystemName +
                 " at " + myConnRequest.strChassisIP + 

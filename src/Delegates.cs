@@ -8,9 +8,6 @@ namespace RC600A
 	/// <summary> String delegate </summary> 
 	public delegate void StringDelegate(string s);
 
-	/// <summary> TSMenuState changed Event </summary> 
-	public delegate void TSMenuStateEventHandler (object sender, TSMenuStateEventArgs  e);
-
 	/// <summary> MSBuffer delegate </summary> 
 	public delegate void PutCharDelegate (char c);
 

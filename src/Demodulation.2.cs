@@ -123,9 +123,9 @@ namespace RC600A
         {
             // The delegate is invoked only when there is at least one subscriber; with none,
             // raising the event does nothing.
-            if (m != null)
+            if (demodFormatHandler != null)
             {
-                m(this, e);
+                demodFormatHandler(this, e);
             }
         }
         #endregion

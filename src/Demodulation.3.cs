@@ -67,20 +67,20 @@ namespace RC600A
                                     int temp = (int)(this.Tag) - 3;
                                     string strTemp1 = temp.ToString();
                                     string strTemp2 = "Combiner";
-                                    Configuring = new RC600A.Configuring(Creater, "Demod " + strTemp2 + " " + strTemp1);
+                                    Configuring = new Configuring(Creater, "Demod " + strTemp2 + " " + strTemp1);
                                 }
                                 else if (Creater.bool70MHzCard)
                                 {
                                     int temp = (int)(this.Tag) + 1;
                                     string strTemp1 = temp.ToString();
-                                    Configuring = new RC600A.Configuring(Creater, "Demod " + strTemp1);
+                                    Configuring = new Configuring(Creater, "Demod " + strTemp1);
                                 }
                                 else
                                 {
                                     int temp = (int)(this.Tag) + 1;
                                     string strTemp1 = temp.ToString();
                                     string strTemp2 = "Receiver";
-                                    Configuring = new RC600A.Configuring(Creater, "Demod " + strTemp2 + " CH." + strTemp1);
+                                    Configuring = new Configuring(Creater, "Demod " + strTemp2 + " CH." + strTemp1);
                                 }
 
                                 Configuring.MdiParent = Creater;
@@ -456,7 +456,7 @@ namespace RC600A
                                     }
 
                                     // Draw filter response
-                                    if (onFIRFilterResponseChanged != null) onFIRFilterResponseChanged(this, freqScale, decData);
+                                    if (ddcFreqUpdateHandler != null) ddcFreqUpdateHandler(this, freqScale, decData);
                                 }
                                 catch
                                 {

@@ -4,7 +4,6 @@ namespace RC600A
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.Diagnostics;
-	using rcUI;
 						
 	/// <summary>
 	/// Summary description for Demodulation.

@@ -719,7 +719,7 @@ namespace RC600A
                 }
                 else
                 {
-                    CmdsOut.CBWA_MIMEZO((textbox_carr / 100) * 65535);
+                    CmdsOut.CBWA_SEMCO((textbox_carr / 100) * 65535);
                 }
             }
             else
@@ -731,43 +731,43 @@ namespace RC600A
                         // 0.1%.
                         if (textbox >= 21000000)
                         {
-                            CmdsOut.CBWA_MIMEZO((.0004 * 65535));
+                            CmdsOut.CBWA_SEMCO((.0004 * 65535));
                         }
                         else
                         {
-                            CmdsOut.CBWA_MIMEZO(.001 * 65535);
+                            CmdsOut.CBWA_SEMCO(.001 * 65535);
                         }
                         break;
                     case "Trellis FM":
                         // Trellis FM sends no loop bandwidth.
                         break;
                     case "PM":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                     case "BPSK":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                     case "QPSK":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                     case "UQPSK":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                     case "AQPSK":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                     case "AUQPSK":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                     case "SOQPSK":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                     case "Multi-h CPM":
                         // Multi-h CPM uses 1%, ten times the other formats.
-                        CmdsOut.CBWA_MIMEZO((.010 * 65535));
+                        CmdsOut.CBWA_SEMCO((.010 * 65535));
                         break;
                     case "PM/PSK":
-                        CmdsOut.CBWA_MIMEZO((.001 * 65535));
+                        CmdsOut.CBWA_SEMCO((.001 * 65535));
                         break;
                 }
             }
@@ -805,7 +805,7 @@ namespace RC600A
                 }
                 else
                 {
-                    CmdsOut.CBWC_MIMEZO((textbox_carr / 100) * 65535);
+                    CmdsOut.CBWC_SEMCO((textbox_carr / 100) * 65535);
                 }
             }
             else
@@ -818,18 +818,18 @@ namespace RC600A
                     case "Trellis FM":
                         break;
                     case "PM":
-                        CmdsOut.CBWC_MIMEZO((.0025 * 65535));
+                        CmdsOut.CBWC_SEMCO((.0025 * 65535));
                         break;
                     case "BPSK":
                         // Rates up to 50 kHz use 0.5% (about 327.7); faster rates use 0.25% (about
                         // 163.8).
                         if (textbox <= 50000)
                         {
-                            CmdsOut.CBWC_MIMEZO((.005 * 65535));
+                            CmdsOut.CBWC_SEMCO((.005 * 65535));
                         }
                         else
                         {
-                            CmdsOut.CBWC_MIMEZO((.0025 * 65535));
+                            CmdsOut.CBWC_SEMCO((.0025 * 65535));
                         }
                         break;
                     case "QPSK":
@@ -838,59 +838,59 @@ namespace RC600A
                         // still gets 0.5%.
                         if ((textbox / 2) <= 50000)
                         {
-                            CmdsOut.CBWC_MIMEZO((.005 * 65535));
+                            CmdsOut.CBWC_SEMCO((.005 * 65535));
                         }
                         else
                         {
-                            CmdsOut.CBWC_MIMEZO((.0025 * 65535));
+                            CmdsOut.CBWC_SEMCO((.0025 * 65535));
                         }
                         break;
                     case "UQPSK":
                         if ((textbox / 2) <= 50000)
                         {
-                            CmdsOut.CBWC_MIMEZO((.005 * 65535));
+                            CmdsOut.CBWC_SEMCO((.005 * 65535));
                         }
                         else
                         {
-                            CmdsOut.CBWC_MIMEZO((.0025 * 65535));
+                            CmdsOut.CBWC_SEMCO((.0025 * 65535));
                         }
                         break;
                     case "AQPSK":
                         if (textbox <= 50000)
                         {
-                            CmdsOut.CBWC_MIMEZO((.005 * 65535));
+                            CmdsOut.CBWC_SEMCO((.005 * 65535));
                         }
                         else
                         {
-                            CmdsOut.CBWC_MIMEZO((.0025 * 65535));
+                            CmdsOut.CBWC_SEMCO((.0025 * 65535));
                         }
                         break;
                     case "AUQPSK":
                         if (textbox <= 50000)
                         {
-                            CmdsOut.CBWC_MIMEZO((.005 * 65535));
+                            CmdsOut.CBWC_SEMCO((.005 * 65535));
                         }
                         else
                         {
-                            CmdsOut.CBWC_MIMEZO((.0025 * 65535));
+                            CmdsOut.CBWC_SEMCO((.0025 * 65535));
                         }
                         break;
                     case "SOQPSK":
                         // Fast acquisition widens the SOQPSK carrier loop to 2% (about 1310.7).
                         if (chkFastAcq.Checked)
                         {
-                            CmdsOut.CBWC_MIMEZO((.020 * 65535));
+                            CmdsOut.CBWC_SEMCO((.020 * 65535));
                         }
                         else
                         {
-                            CmdsOut.CBWC_MIMEZO((.0025 * 65535));
+                            CmdsOut.CBWC_SEMCO((.0025 * 65535));
                         }
                         break;
                     case "Multi-h CPM":
-                        CmdsOut.CBWC_MIMEZO((0.001 * 65535));
+                        CmdsOut.CBWC_SEMCO((0.001 * 65535));
                         break;
                     case "PM/PSK":
-                        CmdsOut.CBWC_MIMEZO((.005 * 65535));
+                        CmdsOut.CBWC_SEMCO((.005 * 65535));
                         break;
                 }
             }

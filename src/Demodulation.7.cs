@@ -69,7 +69,7 @@ namespace RC600A
         }
 
         /// <summary>
-        /// Sends the sweep rate (CSSL_MIMEZO). Manual mode sends the typed value. Auto mode, and
+        /// Sends the sweep rate (CSSL_SEMCO). Manual mode sends the typed value. Auto mode, and
         /// PM/PSK always, derives it from the data rate in tiers. Returns false only when manual
         /// input cannot be used.
         /// </summary>
@@ -95,7 +95,7 @@ namespace RC600A
 						return false;
 					}
 				}
-				CmdsOut.CSSL_MIMEZO(submit);
+				CmdsOut.CSSL_SEMCO(submit);
 			}
 			else
 			{
@@ -109,96 +109,96 @@ namespace RC600A
 					// 5000000*0.5+0.5 = 2500000.5.
 					case "PM":
 						if (carrier >= 20000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.6) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.6) + 0.5);
 						else if (carrier >= 4000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.5) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.5) + 0.5);
 						else if (carrier >= 200000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.25) + 0.5);
 						else if (carrier >= 125000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.18) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.18) + 0.5);
 						else
-							CmdsOut.CSSL_MIMEZO((carrier * 0.1) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.1) + 0.5);
 						break;
 					case "BPSK":
 						if (carrier >= 20000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.6) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.6) + 0.5);
 						else if (carrier >= 4000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.5) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.5) + 0.5);
 						else if (carrier >= 200000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.25) + 0.5);
 						else if (carrier >= 125000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.18) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.18) + 0.5);
 						else
-							CmdsOut.CSSL_MIMEZO((carrier * 0.1) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.1) + 0.5);
 						break;
 					// QPSK tiers use half the data rate, e.g. 10 MHz gives 5 MHz, so
 					// 5000000*0.5+0.5 is sent. Below 100 kHz (half under 50 kHz) no sweep rate is
 					// sent.
 					case "QPSK":
 						if (carrier / 2 >= 20000000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.6) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.6) + 0.5);
 						else if (carrier / 2 >= 4000000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.5) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.5) + 0.5);
 						else if (carrier / 2 >= 200000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.25) + 0.5);
 						else if (carrier / 2 >= 125000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.18) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.18) + 0.5);
 						else if (carrier / 2 >= 50000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.1) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.1) + 0.5);
 						break;
 					// Same tiers as QPSK, but rates under 100 kHz use the 0.06666 factor.
 					case "UQPSK":
 						if (carrier / 2 >= 20000000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.6) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.6) + 0.5);
 						else if (carrier / 2 >= 4000000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.5) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.5) + 0.5);
 						else if (carrier / 2 >= 200000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.25) + 0.5);
 						else if (carrier / 2 >= 125000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.18) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.18) + 0.5);
 						else if (carrier / 2 >= 50000)
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.1) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.1) + 0.5);
 						else
-							CmdsOut.CSSL_MIMEZO((carrier / 2 * 0.06666) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier / 2 * 0.06666) + 0.5);
 						break;
 					case "AQPSK":
 						if (carrier >= 20000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.6) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.6) + 0.5);
 						else if (carrier >= 4000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.5) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.5) + 0.5);
 						else if (carrier >= 200000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.25) + 0.5);
 						else if (carrier >= 125000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.15) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.15) + 0.5);
 						else
-							CmdsOut.CSSL_MIMEZO((carrier * 0.1) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.1) + 0.5);
 						break;
 					case "AUQPSK":
 						if (carrier >= 20000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.6) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.6) + 0.5);
 						else if (carrier >= 4000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.5) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.5) + 0.5);
 						else if (carrier >= 200000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.25) + 0.5);
 						else if (carrier >= 125000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.15) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.15) + 0.5);
 						else
-							CmdsOut.CSSL_MIMEZO((carrier * 0.1) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.1) + 0.5);
 						break;
 					// The 4 MHz and 2 MHz tiers share the 0.25 factor.
 					case "SOQPSK":
 						if (carrier >= 20000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.6) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.6) + 0.5);
 						else if (carrier >= 12000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.375) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.375) + 0.5);
 						else if (carrier >= 4000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.25) + 0.5);
 						else if (carrier >= 2000000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.25) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.25) + 0.5);
 						else if (carrier >= 1250000)
-							CmdsOut.CSSL_MIMEZO((carrier * 0.15) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.15) + 0.5);
 						else
-							CmdsOut.CSSL_MIMEZO((carrier * 0.1) + 0.5);
+							CmdsOut.CSSL_SEMCO((carrier * 0.1) + 0.5);
 						break;
 					case "Multi-h CPM":
 						break;
@@ -214,15 +214,15 @@ namespace RC600A
 							new_range = (uint)range;
 
 							if (carrier >= 20000000)
-								CmdsOut.CSSL_MIMEZO((new_range * 0.6) + 0.5);
+								CmdsOut.CSSL_SEMCO((new_range * 0.6) + 0.5);
 							else if (carrier >= 4000000)
-								CmdsOut.CSSL_MIMEZO((new_range * 0.5) + 0.5);
+								CmdsOut.CSSL_SEMCO((new_range * 0.5) + 0.5);
 							else if (carrier >= 200000)
-								CmdsOut.CSSL_MIMEZO((new_range * 0.25) + 0.5);
+								CmdsOut.CSSL_SEMCO((new_range * 0.25) + 0.5);
 							else if (carrier >= 125000)
-								CmdsOut.CSSL_MIMEZO((new_range * 0.18) + 0.5);
+								CmdsOut.CSSL_SEMCO((new_range * 0.18) + 0.5);
 							else
-								CmdsOut.CSSL_MIMEZO((new_range * 0.1) + 0.5);
+								CmdsOut.CSSL_SEMCO((new_range * 0.1) + 0.5);
 						}
 						catch { }
 						break;

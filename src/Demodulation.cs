@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Acq100Library;
 
 namespace RC600A
 {
@@ -318,7 +317,7 @@ namespace RC600A
             this.Presets = new DemodSettings(instance, this.isMIMEZODemod);
             // The socket outlives this form. Dispose removes this handler again, and that removal
             // matches because delegate equality compares target and method.
-            Creater.myChassisSocket.Command += new Acq100Library.CommandEventHandler(myChassisSocket_Command);
+            Creater.myChassisSocket.Command += new CommandEventHandler(myChassisSocket_Command);
 
             lblSweepStep.Text = "Sweep Step(KHz)";
 
@@ -438,7 +437,7 @@ namespace RC600A
                 txtSDIThreshold.Visible = false;
             }
 
-            Creater.myChassisSocket.Command += new Acq100Library.CommandEventHandler(myChassisSocket_Command);
+            Creater.myChassisSocket.Command += new CommandEventHandler(myChassisSocket_Command);
 
             this.Tag = instance;
             // Marks a form built from the card's reported capabilities, as opposed to the FM-only
@@ -793,7 +792,7 @@ namespace RC600A
             }
             // The handler is detached on both paths. Otherwise the long-lived socket would keep
             // this form reachable and keep routing commands to a disposed form.
-            Creater.myChassisSocket.Command -= new Acq100Library.CommandEventHandler(myChassisSocket_Command);
+            Creater.myChassisSocket.Command -= new CommandEventHandler(myChassisSocket_Command);
 
             base.Dispose( disposing );
         }

@@ -1003,7 +1003,7 @@ namespace RC600A
 					strCT="(SO)";
 				else if(Creater.myChassisSocket.myConnectionInfo.myConnectionType ==  ConnectionType.None)
 					strCT="(NP)";
-				else if(Creater.myChassisSocket.myConnectionInfo.myConnectionType ==  ConnectionType.Monitor)
+				else if(Creater.myChassisSocket.myConnectionInfo.myConnectionType ==  ConnectionType.RequestPending)
 					strCT="(RQ)";
 				else if(Creater.myChassisSocket.myConnectionInfo.myConnectionType ==  ConnectionType.RemoteLockout)
 					strCT="(RL)";

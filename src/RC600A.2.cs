@@ -9,7 +9,7 @@ namespace RC600A
 		/// <summary>
 		/// Sets the enabled state of every receiver, combiner and tape control and of the
 		/// main-window controls and menus. The state depends on the connection's rank and type.
-		/// Only the Unmanaged and Secondary ranks are handled; for any other rank the method
+		/// Only the Primary and Secondary ranks are handled; for any other rank the method
 		/// returns with every enabled state left as it was.
 		/// </summary>
 		public void SetControlEnables()
@@ -17,7 +17,7 @@ namespace RC600A
 			System.Collections.IEnumerator myEnumerator;
 			int cardloop, controlloop;
 			myEnumerator = null;
-			if (Creater.myChassisSocket.myConnectionInfo.myConnectionRank==ConnectionRank.Unmanaged)
+			if (Creater.myChassisSocket.myConnectionInfo.myConnectionRank==ConnectionRank.Primary)
 			{
 				if (Creater.myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.FullCtrl)
 				{

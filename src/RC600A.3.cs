@@ -548,7 +548,7 @@ public partial class RC600A : Form
                         strType = "(SO)";
                     else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.None)
                         strType = "(NP)";
-                    else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.RequestControl)
+                    else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.RequestPending)
                         strType = "(RQ)";
                     else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.RemoteLockout)
                         strType = "(RL)";

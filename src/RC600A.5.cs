@@ -21,7 +21,7 @@ namespace RC600A
 				Demod.Presets = SystemSetting.GetDemodSetting( (int)Demod.Tag );
 				Demod.CheckLock = Demod.Presets.CheckLock;
 
-				if( Demod.isSEMCODemod == true )
+				if( Demod.isMIMEZODemod == true )
 				{
 					Demod.DemodMode = Demod.Presets.DemodMode;
 					Demod.chkCustom.Checked = true;											// toggle to show custom
@@ -186,15 +186,15 @@ namespace RC600A
 							if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.FullCtrl)			strConnType = "(FC)";
 							else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.StatusOnly)	strConnType = "(SO)";
 							else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.None)			strConnType = "(NP)";
-							else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.Request)		strConnType = "(RQ)";
+							else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.RequestPending)		strConnType = "(RQ)";
 							else if (myChassisSocket.myConnectionInfo.myConnectionType == ConnectionType.RemoteLockout)	strConnType = "(RL)";
 
 							this.Text = "(" + strFileName + ") " + strSystemName + " //" + IPAddress + " " + strConnRank + strConnType;
-							Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_System_Preset_Name, strFileName);
+							Creater.Creater.Server.Send( this.strIPAddress, Constants.sPRSTNAME, strFileName);
 						}
 
 						LoadSystemSettings();
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_System, this.SystemSetting);
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sSYSSETT, this.SystemSetting);
 					}
 					catch (Exception ex)
 					{
@@ -232,7 +232,7 @@ namespace RC600A
 						SystemSetting = (SystemSettings) binFmt.Deserialize( stream_ );
 						stream_.Close();
 						LoadSubSystemSettings( 0 );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_SubSystem, 0, this.SystemSetting);
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sSUBSYSSETT, 0, this.SystemSetting);
 					}
 					catch (Exception ex)
 					{
@@ -272,7 +272,7 @@ namespace RC600A
 						SystemSetting = (SystemSettings) binFmt.Deserialize( stream_ );
 						stream_.Close();
 						LoadSubSystemSettings( 1 );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_SubSystem, 1, this.SystemSetting);
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sSUBSYSSETT, 1, this.SystemSetting);
 					}
 					catch (Exception ex)
 					{
@@ -312,7 +312,7 @@ namespace RC600A
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 0);
 						stream_.Close();
 						LoadRcvrSettings( Rcvr[0] );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Rcvr, 0, SystemSetting.GetRcvrSetting(0) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sRCVSETT, 0, SystemSetting.GetRcvrSetting(0) );
 					}
 					catch (Exception ex)
 					{
@@ -352,7 +352,7 @@ namespace RC600A
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 1);
 						stream_.Close();
 						LoadRcvrSettings( Rcvr[1] );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Rcvr, 1, SystemSetting.GetRcvrSetting(1) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sRCVSETT, 1, SystemSetting.GetRcvrSetting(1) );
 					}
 					catch (Exception ex)
 					{
@@ -394,7 +394,7 @@ namespace RC600A
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 2);
 						stream_.Close();
 						LoadRcvrSettings( Rcvr[2] );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Rcvr, 2, SystemSetting.GetRcvrSetting(2) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sRCVSETT, 2, SystemSetting.GetRcvrSetting(2) );
 					}
 					catch (Exception ex)
 					{
@@ -434,7 +434,7 @@ namespace RC600A
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 3);
 						stream_.Close();
 						LoadRcvrSettings( Rcvr[3] );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Rcvr, 3, SystemSetting.GetRcvrSetting(3));
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sRCVSETT, 3, SystemSetting.GetRcvrSetting(3));
 					}
 					catch (Exception ex)
 					{
@@ -476,7 +476,7 @@ namespace RC600A
 						SystemSetting.SetCmbrSetting( (CmbrSettings) binFmt.Deserialize( stream_ ), 0);
 						stream_.Close();
 						LoadCmbrSettings( Cmbr[0] );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Cmbr, 0, SystemSetting.GetCmbrSetting(0) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sCMBSETT, 0, SystemSetting.GetCmbrSetting(0) );
 					}
 					catch (Exception ex)
 					{
@@ -516,7 +516,7 @@ namespace RC600A
 						SystemSetting.SetCmbrSetting( (CmbrSettings) binFmt.Deserialize( stream_ ), 1);
 						stream_.Close();
 						LoadCmbrSettings( Cmbr[1] );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Cmbr, 1, SystemSetting.GetCmbrSetting(1) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sCMBSETT, 1, SystemSetting.GetCmbrSetting(1) );
 					}
 					catch (Exception ex)
 					{
@@ -557,7 +557,7 @@ namespace RC600A
 						SystemSetting.SetDemodSetting( (DemodSettings) binFmt.Deserialize( stream_ ), 0);
 						stream_.Close();
 						LoadDemodSettings( Rcvr[0].Demod );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Demod, 0, SystemSetting.GetDemodSetting(0) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sDMDSETT, 0, SystemSetting.GetDemodSetting(0) );
 					}
 					catch (Exception ex)
 					{
@@ -596,7 +596,7 @@ namespace RC600A
 						SystemSetting.SetDemodSetting( (DemodSettings) binFmt.Deserialize( stream_ ), 1);
 						stream_.Close();
 						LoadDemodSettings( Rcvr[1].Demod );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Demod, 1, SystemSetting.GetDemodSetting(1) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sDMDSETT, 1, SystemSetting.GetDemodSetting(1) );
 					}
 					catch (Exception ex)
 					{
@@ -637,7 +637,7 @@ namespace RC600A
 						SystemSetting.SetDemodSetting( (DemodSettings) binFmt.Deserialize( stream_ ), 2);
 						stream_.Close();
 						LoadDemodSettings( Rcvr[2].Demod );
-						Creater.Creater.Server.Send( this.strIPAddress, (byte)RC600AMessages.Load_Demod, 2, SystemSetting.GetDemodSetting(2) );
+						Creater.Creater.Server.Send( this.strIPAddress, Constants.sDMDSETT, 2, SystemSetting.GetDemodSetting(2) );
 					}
 					catch (Exception ex)
 					{

@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Xml.Serialization;
 using System.Net.Sockets;
-using GlobalSubSys;
 using System.Net.Mail;
 
 namespace RC600A
@@ -22,7 +21,7 @@ namespace RC600A
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     SystemSetting.SaveAll(this);
-                    bf.Serialize(fs, SystemSetting.GetDemodSetting(Creater.DemodChans.DEMOD_CHAN3));
+                    bf.Serialize(fs, SystemSetting.GetDemodSetting(2));
                     fs.Close();
                 }
             }
@@ -39,10 +38,10 @@ namespace RC600A
                     BinaryFormatter bf = new BinaryFormatter();
                     try
                     {
-                        SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), Creater.DemodChans.DEMOD_CHAN4);
+                        SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), 3);
                         fs.Close();
                         LoadDemodSettings(Rcvr[3].Demod);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_DEMOD, (byte)Creater.DemodChans.DEMOD_CHAN4, SystemSetting.GetDemodSetting(Creater.DemodChans.DEMOD_CHAN4));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sDMDSETT, 3, SystemSetting.GetDemodSetting(3));
                     }
                     catch (Exception ex)
                     {
@@ -61,7 +60,7 @@ namespace RC600A
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     SystemSetting.SaveAll(this);
-                    bf.Serialize(fs, SystemSetting.GetDemodSetting(Creater.DemodChans.DEMOD_CHAN4));
+                    bf.Serialize(fs, SystemSetting.GetDemodSetting(3));
                     fs.Close();
                 }
             }
@@ -78,10 +77,10 @@ namespace RC600A
                     BinaryFormatter bf = new BinaryFormatter();
                     try
                     {
-                        SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), Creater.DemodChans.DEMOD_COMBINER1);
+                        SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), 4);
                         fs.Close();
                         LoadDemodSettings(Cmbr[0].Demod);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_DEMOD, (byte)Creater.DemodChans.DEMOD_COMBINER1, SystemSetting.GetDemodSetting(Creater.DemodChans.DEMOD_COMBINER1));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sDMDSETT, 4, SystemSetting.GetDemodSetting(4));
                     }
                     catch(Exception ex)
                     {
@@ -99,7 +98,7 @@ namespace RC600A
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     SystemSetting.SaveAll(this);
-                    bf.Serialize(fs, SystemSetting.GetDemodSetting(Creater.DemodChans.DEMOD_COMBINER1));
+                    bf.Serialize(fs, SystemSetting.GetDemodSetting(4));
                     fs.Close();
                 }
             }
@@ -116,10 +115,10 @@ namespace RC600A
                     BinaryFormatter bf = new BinaryFormatter();
                     try
                     {
-                        SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), Creater.DemodChans.DEMOD_COMBINER2);
+                        SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), 5);
                         fs.Close();
                         LoadDemodSettings(Cmbr[1].Demod);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_DEMOD, (byte)Creater.DemodChans.DEMOD_COMBINER2, SystemSetting.GetDemodSetting(Creater.DemodChans.DEMOD_COMBINER2));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sDMDSETT, 5, SystemSetting.GetDemodSetting(5));
                     }
                     catch (Exception ex)
                     {
@@ -137,7 +136,7 @@ namespace RC600A
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     SystemSetting.SaveAll(this);
-                    bf.Serialize(fs, SystemSetting.GetDemodSetting(Creater.DemodChans.DEMOD_COMBINER2));
+                    bf.Serialize(fs, SystemSetting.GetDemodSetting(5));
                     fs.Close();
                 }
             }
@@ -157,7 +156,7 @@ namespace RC600A
                         SystemSetting.SetTapeSetting((TapeSettings)bf.Deserialize(fs), 0);
                         fs.Close();
                         LoadTapeSettings(TapeChan[0]);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_TAPE, 0, SystemSetting.GetTapeSetting(0));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sTPESETT, 0, SystemSetting.GetTapeSetting(0));
                     }
                     catch (Exception ex)
                     {
@@ -195,7 +194,7 @@ namespace RC600A
                         SystemSetting.SetTapeSetting((TapeSettings)bf.Deserialize(fs), 1);
                         fs.Close();
                         LoadTapeSettings(TapeChan[1]);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_TAPE, 1, SystemSetting.GetTapeSetting(1));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sTPESETT, 1, SystemSetting.GetTapeSetting(1));
                     }
                     catch (Exception ex)
                     {
@@ -247,7 +246,7 @@ namespace RC600A
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 0);
                         fs.Close();
                         LoadAudioSCSettings(AudioSCChan[0]);
-                        Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_AUDIOSC, 0, SystemSetting.GetAudioSCSetting(0));
+                        Creater.Creater.Server.Send(strIPAddress, Constants.sASCSETT, 0, SystemSetting.GetAudioSCSetting(0));
                     }
                     catch(Exception ex)
                     {
@@ -285,7 +284,7 @@ namespace RC600A
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 1);
                         fs.Close();
                         LoadAudioSCSettings(AudioSCChan[1]);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_AUDIOSC, 1, SystemSetting.GetAudioSCSetting(1));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sASCSETT, 1, SystemSetting.GetAudioSCSetting(1));
                     }
                     catch (Exception ex)
                     {
@@ -323,7 +322,7 @@ namespace RC600A
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 2);
                         fs.Close();
                         LoadAudioSCSettings(AudioSCChan[2]);
-                Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_AUDIOSC, 2, SystemSetting.GetAudioSCSetting(2));
+                Creater.Creater.Server.Send(strIPAddress, Constants.sASCSETT, 2, SystemSetting.GetAudioSCSetting(2));
                     }
                     catch (Exception ex)
                     {
@@ -361,7 +360,7 @@ namespace RC600A
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 3);
                         fs.Close();
                         LoadAudioSCSettings(AudioSCChan[3]);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_AUDIOSC, 3, SystemSetting.GetAudioSCSetting(3));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sASCSETT, 3, SystemSetting.GetAudioSCSetting(3));
                     }
                     catch (Exception ex)
                     {
@@ -399,7 +398,7 @@ namespace RC600A
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 4);
                         fs.Close();
                         LoadAudioSCSettings(AudioSCChan[4]);
-                        Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_AUDIOSC, 4, SystemSetting.GetAudioSCSetting(4));
+                        Creater.Creater.Server.Send(strIPAddress, Constants.sASCSETT, 4, SystemSetting.GetAudioSCSetting(4));
                     }
                     catch (Exception ex)
                     {
@@ -437,7 +436,7 @@ namespace RC600A
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 5);
                         fs.Close();
                         LoadAudioSCSettings(AudioSCChan[5]);
-                    Creater.Creater.Server.Send(strIPAddress, (byte)Creater.Opcode.OPCODE_AUDIOSC, 5, SystemSetting.GetAudioSCSetting(5));
+                    Creater.Creater.Server.Send(strIPAddress, Constants.sASCSETT, 5, SystemSetting.GetAudioSCSetting(5));
                     }
                     catch (Exception ex)
                     {

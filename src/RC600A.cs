@@ -145,10 +145,10 @@ namespace RC600A
         public int intCmbrCount;
         public int intTapeCount;
         public int intAudioSCCount;
-        private Commands CmdsOutChan1;
-        private Commands CmdsOutChan2;
-        private Commands CmdsOutChan3;
-        private Commands CmdsOutChan4;
+        public Commands CmdsOutChan1;
+        public Commands CmdsOutChan2;
+        public Commands CmdsOutChan3;
+        public Commands CmdsOutChan4;
         private Commands CmdsOutComb1;
         private Commands CmdsOutComb2;
         private Commands CmdsOutTape1;

@@ -649,7 +649,7 @@ namespace RC600A
 										strRank = "(P)";
 									else if (workerChassis.myConnectionInfo.myConnectionRank == ConnectionRank.Secondary)
 										strRank = "(S)";
-									if (workerChassis.myConnectionInfo.myConnectionType == ConnectionType.Request)
+									if (workerChassis.myConnectionInfo.myConnectionType == ConnectionType.RequestPending)
 										strType = "(RQ)";
 									else if (workerChassis.myConnectionInfo.myConnectionType == ConnectionType.FullCtrl)
 										strType = "(FC)";
@@ -865,7 +865,7 @@ namespace RC600A
 			{
 				switch(e.CmdType)
 				{
-					case ((byte)IDCmdType.EventLogPosting):
+					case (Constants.sNETMSG):
 						NtwrkEventLog.WriteToLog(e.StringCmd);
 						break;
 					default:
@@ -881,7 +881,7 @@ namespace RC600A
 			Chassis c = (Chassis)this.MdiChildren[(int)((MenuItem)sender).Parent.Tag];
 			if (DialogResult.OK == MessageBox.Show("Are You Sure You Want To Shutdown the unit at " + c.IPAddress + " ?", "CONFIRM", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
 			{
-				Server.Send(c.IPAddress, (byte)IDCmdType.Shutdown, "Remote Shutdown System");
+				Server.Send(c.IPAddress, Constants.sRMTSHDN, "Remote Shutdown System");
 				NtwrkEventLog.WriteToLog("Unit at " + c.IPAddress + " was issued Shutdown command.");
 			}
 		}
@@ -992,7 +992,7 @@ namespace RC600A
 							}
 						}
 						// The settings are sent even when no status window exists for that system.
-						Server.Send(((ChassisSystem)ChassisSystemList[j]).IPAddress, (byte)IDCmdType.ApplyNewSystemSettings, ((ChassisSystem)ChassisSystemList[j]).SysSett);
+						Server.Send(((ChassisSystem)ChassisSystemList[j]).IPAddress, Constants.sSYSSETT, ((ChassisSystem)ChassisSystemList[j]).SysSett);
 						break;
 					}
 				}

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Timers;
-using NetworkCard;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace RC600A

@@ -687,7 +687,7 @@ namespace RC600A
                 {
                     // On PCR628 and PCR618 the designer's IF bandwidth list is replaced with eight
                     // entries, from 40 MHz down to 300 KHz.
-                    IsDemodMimezo = true;
+                    IsDemodSemco = true;
                     this.cboIFBW.Items.Clear();
                     this.cboIFBW.Items.AddRange(new object[] {  "40 MHz", "30 MHz","15 MHz", " 8 MHz", 
                                                                 "3.3 MHz", "1.5 MHz", "700 KHz", "300 KHz"});
@@ -856,7 +856,7 @@ namespace RC600A
                         // letter passed to Demodulation.
                         if (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR616N")	//v1.23
                         {
-                            IsDemodMimezo = true;
+                            IsDemodSemco = true;
                             boolPCR2S_Card = true;
                             Demod = new Demodulation(true, Creater, Creater.SystemCards[n].Name.Substring(7, 1), instance, Creater.SystemCards[n].Name);
                             Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
@@ -879,7 +879,7 @@ namespace RC600A
                         }
                         else if (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR616S")	//v1.23
                         {
-                            IsDemodMimezo = true;
+                            IsDemodSemco = true;
                             boolPCR2S_Card = true;
                             Demod = new Demodulation(true, Creater, Creater.SystemCards[n].Name.Substring(7, 1), instance, Creater.SystemCards[n].Name);
                             Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
@@ -895,7 +895,7 @@ namespace RC600A
                         {
                             if (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR618S")	//v1.23
                             {
-                                IsDemodMimezo = true;
+                                IsDemodSemco = true;
                                 boolPCR2S_Card = true;
                                 Demod = new Demodulation(true, Creater, Creater.SystemCards[n].Name.Substring(7, 1), instance, Creater.SystemCards[n].Name);
                                 Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
@@ -906,7 +906,7 @@ namespace RC600A
                             }
                             else if ((Creater.SystemCards[n].Name.Substring(0, 7) == "PCR618T") || (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR616T"))
                             {
-                                IsDemodMimezo = true;
+                                IsDemodSemco = true;
                                 Demod = new Demodulation(Creater, instance);
                                 Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
 
@@ -965,7 +965,7 @@ namespace RC600A
                             }
                             if (!boolCrossbarFound)
                             {
-                                IsDemodMimezo = true;
+                                IsDemodSemco = true;
                                 Demod = new Demodulation(Creater, instance);
                                 Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
 
@@ -1007,7 +1007,7 @@ namespace RC600A
                     {
                         if (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR616N")	//v1.23
                         {
-                            IsDemodMimezo = true;
+                            IsDemodSemco = true;
                             boolPCR2S_Card = true;
                             Demod = new Demodulation(true, Creater, Creater.SystemCards[n].Name.Substring(7, 1), instance, Creater.SystemCards[n].Name);
                             Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
@@ -1027,7 +1027,7 @@ namespace RC600A
                         }
                         else if (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR616S")	//v1.23
                         {
-                            IsDemodMimezo = true;
+                            IsDemodSemco = true;
                             boolPCR2S_Card = true;
                             Demod = new Demodulation(true, Creater, Creater.SystemCards[n].Name.Substring(7, 1), instance, Creater.SystemCards[n].Name);	//v1.23
                             Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
@@ -1044,7 +1044,7 @@ namespace RC600A
                         {
                             if (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR618S")	//v1.23
                             {
-                                IsDemodMimezo = true;
+                                IsDemodSemco = true;
                                 boolPCR2S_Card = true;
                                 Demod = new Demodulation(true, Creater, Creater.SystemCards[n].Name.Substring(7, 1), instance, Creater.SystemCards[n].Name);
                                 Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
@@ -1054,7 +1054,7 @@ namespace RC600A
                             }
                             else if ((Creater.SystemCards[n].Name.Substring(0, 7) == "PCR618T") || (Creater.SystemCards[n].Name.Substring(0, 7) == "PCR616T"))
                             {
-                                IsDemodMimezo = true;
+                                IsDemodSemco = true;
                                 Demod = new Demodulation(Creater, instance);
                                 Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
 
@@ -1106,7 +1106,7 @@ namespace RC600A
                             }
                             if (!boolCrossbarFound)
                             {
-                                IsDemodMimezo = true;
+                                IsDemodSemco = true;
                                 Demod = new Demodulation(Creater, instance);
                                 Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
 

@@ -2,7 +2,6 @@
 
 using System.Windows.Forms;
 
-using Touchstone.RxControls ;
 
 #endregion
 
@@ -18,41 +17,41 @@ namespace RC600A
 		/// </summary>
 		protected virtual void OnPBandDetect (StringEventArgs e)
 		{
-			if (v != null)
+			if (PBandDetect != null)
 			{
-				v (this, e);
+				PBandDetect (this, e);
 			}
 		}
 
 		protected virtual void OnCBandDetect (StringEventArgs e)
 		{
-			if (z != null)
+			if (CBandDetect != null)
 			{
-				z (this, e);
+				CBandDetect (this, e);
 			}
 		}
 
 		protected virtual void OnEBandDetect (StringEventArgs e)
 		{
-			if (ab != null)
+			if (EBandDetect != null)
 			{
-				ab (this, e);
+				EBandDetect (this, e);
 			}
 		}
 
 		protected virtual void OnPBandSet (PBandEventArgs e)
 		{
-			if (w != null)
+			if (PBandSet != null)
 			{
-				w (this, e);
+				PBandSet (this, e);
 			}
 		}
 
 		protected virtual void OnCBandSet (CBandEventArgs e)
 		{
-			if (aa != null)
+			if (CBandSet != null)
 			{
-				aa (this, e);
+				CBandSet (this, e);
 			}
 		}
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Data;
-using RC600A.WindowsControls;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.DataVisualization.Charting.Utilities;

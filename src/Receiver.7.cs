@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace RC600A
 {
-	public class Receiver : Form
+	public partial class Receiver : Form
 	{
         /// <summary>
         /// Handles a change of this channel's input frequency. Apart from recording the value in

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
-using Tle;         
-using TLEPacSupport;
 
 namespace RC600A
 {

@@ -18,6 +18,7 @@ namespace RC600A
 {
     public class Receiver_Status : UserControl
     {
+        public const int NUM_CHANNELS = 4, NUM_RCVR_INFO = 3;
 
         private Chassis Creater;
         private RcvrSettings Settings;
@@ -197,9 +198,9 @@ namespace RC600A
 
             }
             // request RSSI cal values from module
-            this.Creater.Creater.Server.Send(this.Creater.IPAddress, UserTypes.SocketCommand.RSSIValues, intMyChan, "Request for RSSI Cal Values");
-            this.Creater.Creater.Server.Send(this.Creater.IPAddress, UserTypes.SocketCommand.StressValues, intMyChan, "Request for Loop Stress Cal Values");
-            this.Creater.Creater.Server.Send(this.Creater.IPAddress, UserTypes.SocketCommand.CFSettings, intMyChan, "Requesting Antenna CF Settings");
+            this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.rRSSICAL, intMyChan, "Request for RSSI Cal Values");
+            this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.rLOOPCAL, intMyChan, "Request for Loop Stress Cal Values");
+            this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.rANTNACF, intMyChan, "Requesting Antenna CF Settings");
             
             this.Creater.myChassisSocket.Command += new CommandEventHandler(myChassisSocket_Command);
 
@@ -1433,30 +1434,30 @@ namespace RC600A
                 {
                     switch (e.CmdType)
                     {
-                        case (UserTypes.SocketCommand.DefaultSettingsFile):
+                        case (Constants.sSYSSETT):
                             // A default settings file covers all channels, so this branch takes
                             // this channel's entries without checking the channel.
                             Settings = ((SystemSettings)e.DataObj).GetRcvrSetting(intMyChan);
                             DmdSettings = ((SystemSettings)e.DataObj).GetDemodSetting(intMyChan);
                             SetDataDisplay();
                             break;
-                        case (UserTypes.SocketCommand.RcvrSettings):                            
+                        case (Constants.sRCVSETT):                            
                             // return and break have the same effect here, since nothing follows
                             // the switch.
                             if (e.Chan != intMyChan) return;
                             Settings = (RcvrSettings)e.DataObj;
                             SetDataDisplay();
                             break;
-                        case (UserTypes.SocketCommand.DemodSettings):                            
+                        case (Constants.sDMDSETT):                            
                             if (e.Chan != intMyChan) return;
                             DmdSettings = (DemodSettings)e.DataObj;
                             SetDataDisplay();
                             break;
-                        case (UserTypes.SocketCommand.StressValues):
+                        case (Constants.sLOOPCAL):
                             if (e.Chan != (int)this.Tag) break;
                             intStressRange = (int[])e.DataObj;
                             break;
-                        case (UserTypes.SocketCommand.RSSIValues):
+                        case (Constants.sRSSICAL):
                             if (e.Chan != (int)this.Tag) break;
                             // The first value is the reference divisor and the second is the dBm
                             // base, the same pair that MRSI sets.
@@ -1464,7 +1465,7 @@ namespace RC600A
                             dblReference = values[0];
                             dblBase = values[1];
                             break;
-                        case (UserTypes.SocketCommand.CFSettings):
+                        case (Constants.sANTNACF):
                             if (e.Chan != (int)this.Tag) break;
                             boolCF = ((UserTypes.CF)e.DataObj).boolON;
                             if (boolCF)

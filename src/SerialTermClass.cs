@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using System.Data;
 using System.Threading;
 using System.Timers;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RC600BaseCard_NS;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace RC600A

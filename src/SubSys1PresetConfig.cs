@@ -733,7 +733,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch message to the server
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 			}
 		}
 		
@@ -765,7 +765,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -797,7 +797,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -829,7 +829,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -861,7 +861,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -893,7 +893,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -925,7 +925,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -957,7 +957,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -989,7 +989,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -1021,7 +1021,7 @@ namespace RC600A
 				}
 			
 				//This sends the one touch settings
-				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 				
 			}
 		}
@@ -1036,7 +1036,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[0] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1049,7 +1049,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[1] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1062,7 +1062,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[2] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1075,7 +1075,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[3] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1088,7 +1088,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[4] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1101,7 +1101,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[5] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1114,7 +1114,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[6] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1127,7 +1127,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[7] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1140,7 +1140,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[8] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 		
 		
@@ -1153,7 +1153,7 @@ namespace RC600A
 			Creater.OTSubSys1PresetConfig.sysSettings[9] = null;
 			
 			//This sends the one touch settings
-			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, (byte)TX_Rx_Commands.SENDONETOUCHSETTINGS, Creater.OTSubSys1PresetConfig);
+			Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS1, Creater.OTSubSys1PresetConfig);
 		}
 	}
 }

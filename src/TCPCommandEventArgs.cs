@@ -49,7 +49,7 @@ namespace RC600A {
             objData = null;
             SerCmdEvArgs = null;
             switch (this.byCmdType) {
-                case (byte)EventType.SerialCommand: //0
+                case Constants.sSERCMD: //0
                     MemoryStream GSCStream = new MemoryStream();
                     GSCStream.Write(this.byCmdData, 0, this.byCmdData.Length);
                     GSCStream.Seek(0, System.IO.SeekOrigin.Begin);
@@ -70,7 +70,7 @@ namespace RC600A {
 
                     SerCmdEvArgs = new CommandEventArgs(strCmd.Substring(1, 4), strCmd.Substring(5, 4), strCmd.Substring(9, strCmd.Length - 10), this.strChassisAddress);
                     break;
-                case (byte)EventType.ConnectionPermissionsRequest: //0x84
+                case Constants.sSYSNME: //0x84
                     MemoryStream GCPRStream = new MemoryStream();
                     GCPRStream.Write(this.byCmdData, 0, this.byCmdData.Length);
                     GCPRStream.Seek(0, System.IO.SeekOrigin.Begin);
@@ -81,16 +81,16 @@ namespace RC600A {
                     }
                     GCPRStream.Close();
                     break;
-                case (byte)EventType.Detection: //0x85
-                case (byte)EventType.Identification: //0x86
-                case (byte)EventType.ParameterDisplay: //0x87
-                case (byte)EventType.Chassis: //0x8F
-                case (byte)EventType.Configuration: //0x92
-                case (byte)EventType.DataToClient_Modulation: //0x93
-                case (byte)EventType.DataToClient_Network: //0x94
-                case (byte)EventType.DataToClient_Carrier: //0x95
-                case (byte)EventType.DataToClient_IRIG: //0x96
-                case (byte)EventType.MediaPrepAck: //0xF4
+                case Constants.sLOOPCAL: //0x85
+                case Constants.sRSSICAL: //0x86
+                case Constants.sANTNACF: //0x87
+                case Constants.sAGCATTN: //0x8F
+                case Constants.sRCVSETT: //0x92
+                case Constants.sCMBSETT: //0x93
+                case Constants.sTPESETT: //0x94
+                case Constants.sASCSETT: //0x95
+                case Constants.sDMDSETT: //0x96
+                case Constants.sMATTNSTATE: //0xF4
                     MemoryStream mySharedStream = new MemoryStream();
                     mySharedStream.Write(this.byCmdData, 0, 54); //Use Buffer size
                     mySharedStream.Seek(0, System.IO.SeekOrigin.Begin);

@@ -2,6 +2,9 @@ using System;
 
 namespace RC600A
 {
+	/// <summary> TSMenuState changed Event </summary> 
+	public delegate void TSMenuStateEventHandler (object sender, TSMenuStateEventArgs  e);
+
 	/// <summary>
 	/// Carries a touch screen menu state; FromReturnState is false unless the two-argument
 	/// constructor is used or it is set afterwards.

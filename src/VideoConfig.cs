@@ -1,6 +1,4 @@
 using System;
-using RC600_Lib;
-using SBGlobalLib;
 
 namespace RC600A
 {

@@ -419,6 +419,10 @@ namespace RC600A
 
 		private void mnuChangeAddr_Click(object sender, System.EventArgs e)
 		{
+			Readdress ReaddressWindow = new Readdress(this);
+			for (int loop = 0; SystemCards[loop] != null; loop++)
+				ReaddressWindow.addCard(SystemCards[loop]);
+			ReaddressWindow.Show();
 		}
 
 		private void menuItemAGCDataLogger_Click(object sender, System.EventArgs e)

@@ -1,0 +1,245 @@
+// Stand-in for the remote receiver unit (a device): the cards in its chassis, which answer text commands and report status.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using RC600A;
+
+namespace UnitStandIn
+{
+	/// <summary>
+	/// A fixed chassis of two receivers (RF, demod and AGC card each), a combiner with its demod,
+	/// a tape card, a three-channel audio sub-carrier card, the 70 MHz demod (RC100), an AGC card,
+	/// a spectral card and an E-band IF card. Each card keeps one value per command suffix: a set
+	/// command Cxxx stores it and a query Rxxx reads it back.
+	/// </summary>
+	class Cards
+	{
+		// Characters of the value each set command carries; the client pads the rest of its six
+		// data characters with zeros. Suffixes not listed keep their whole data.
+		const string Widths =
+			"ABF1 ABL1 ABM1 ABS1 AGC1 AMI1 AML4 AMP1 AMS1 ARF1 ARL1 ARM1 ARS1 ASF1 ASL1 ASM1 ASS1 ATC5 ATN1 " +
+			"BAL2 BFF5 BFT5 BL12 BLA2 BLB2 BLM2 BLS2 BMF5 BMT5 BWC5 BWF5 BWT5 BXL5 CBD1 CLK4 CPA1 CPB1 CPF1 " +
+			"CPL2 CPM1 CPS1 DEM2 DLE1 DLT2 DMD1 DPA1 DPB1 DPF1 DPM1 DPS1 DSC1 DTC5 EBD3 EFF1 FLT1 FRF1 GCF2 " +
+			"GCZ2 GSS1 IF11 IFB2 IMP2 INL1 LST2 MAT2 MID2 PBD1 QBP1 QMD1 QPM1 RAV1 RCS1 REF1 RFS1 RW81 SDI3 " +
+			"SPK1 STR1 SW11 SW21 TFQ5 TPB1 VAL3 VBW3 VMD1 VPL1 VTF2 VXB1 ZRO3";
+
+		// Receiver channels 1 and 2: demod (IF), RF and AGC card addresses.
+		static readonly string[] IF = { "0101", "0102" };
+		static readonly string[] RF = { "0103", "0104" };
+		static readonly string[] AGC = { "0121", "0122" };
+
+		public readonly UserTypes.CardInfoType[] Config;
+		public readonly bool[] SdiConfig = { true, true, false, false, false, false };
+		public readonly int[] StressTable = new int[31];
+		public readonly decimal[] StaticAttenAGC = new decimal[20];
+
+		readonly Dictionary<string, int> width = new Dictionary<string, int>();
+		readonly Dictionary<string, string> values = new Dictionary<string, string>();
+		readonly Random rnd = new Random();
+		readonly double[] level = { -52, -58 };
+
+		public Cards()
+		{
+			// Ends with a null entry: the client scans the list up to the first null.
+			Config = new UserTypes.CardInfoType[] {
+				Card(1, 3, "T60325", "V1.28"), Card(1, 4, "T60325", "V1.28"),
+				Card(1, 1, "R616SF", "V1.28"), Card(1, 2, "R616SF", "V1.28"),
+				Card(1, 21, "T603S0", "V1.28"), Card(1, 22, "T603S0", "V1.28"),
+				Card(1, 5, "DC6030", "V1.28"), Card(1, 9, "R616SF", "V1.28"),
+				Card(1, 10, "IT603", "V1.10"), Card(1, 41, "VP603", "V1.10"),
+				Card(1, 73, "RC100D", "V1.10"), Card(1, 50, "AGC600", "V1.10"),
+				Card(1, 90, "SPEC600", "V1.10"), Card(1, 82, "T602ECIF0", "V1.10"),
+				null };
+			foreach (string w in Widths.Split(' '))
+				width[w.Substring(0, 3)] = w[3] - '0';
+			for (int i = 0; i < StressTable.Length; i++)
+				StressTable[i] = 3000 - 100 * i;
+			for (int i = 0; i < StaticAttenAGC.Length; i++)
+				StaticAttenAGC[i] = 2.50M;
+			for (int c = 0; c < 2; c++)
+			{
+				values[RF[c] + ":MRFL"] = "1";
+				values[RF[c] + ":MAFL"] = "1";
+				values[IF[c] + ":LCK"] = "11";
+				values[IF[c] + ":MOD"] = "0";
+				values[AGC[c] + ":GCZ"] = "OF";
+				values[AGC[c] + ":GCF"] = "OF";
+				values[AGC[c] + ":MRSI"] = "83145";
+			}
+			values["0105:MAFL"] = "10";
+			values["0109:LCK"] = "11";
+			values["0109:MOD"] = "0";
+		}
+
+		/// <summary>
+		/// Tunes the cards to the unit's settings: frequency, IF and video bandwidth.
+		/// </summary>
+		public void Apply(SystemSettings s)
+		{
+			lock (values)
+			{
+				for (int c = 0; c < 2; c++)
+				{
+					values[RF[c] + ":FDC"] = s.GetRcvrSetting(c).InputFreq.ToString("0.0", CultureInfo.InvariantCulture);
+					values[IF[c] + ":IFB"] = s.GetRcvrSetting(c).IFBW.ToString("00");
+					values[IF[c] + ":VBW"] = s.GetRcvrSetting(c).VideoBW0.ToString("00");
+				}
+				values["0109:IFB"] = s.GetCmbrSetting(0).IFBW.ToString("00");
+				values["0109:VBW"] = s.GetCmbrSetting(0).VideoBW0.ToString("00");
+			}
+		}
+
+		static UserTypes.CardInfoType Card(int upper, int lower, string name, string version)
+		{
+			UserTypes.CardInfoType card = new UserTypes.CardInfoType(upper, lower, name);
+			card.Version = version;
+			return card;
+		}
+
+		/// <summary>
+		/// Hands one "[AAAACCCCdata]" to the card at AAAA and returns the card's replies.
+		/// </summary>
+		public List<string> Command(string s)
+		{
+			List<string> replies = new List<string>();
+			if (s.Length < 10 || s[0] != '[' || s[s.Length - 1] != ']')
+				return replies;
+			string addr = s.Substring(1, 4);
+			string cmd = s.Substring(5, 4);
+			string data = s.Substring(9, s.Length - 10);
+			string suffix = cmd.Substring(1);
+			// Register commands keep one value per register.
+			string key = addr + ":" + suffix + (suffix == "DRG" && data.Length >= 2 ? data.Substring(0, 2) : "");
+			lock (values)
+			{
+				if (cmd == "STRT" || cmd == "DONE")
+					replies.Add(s);
+				else if (cmd == "RFFT")
+					replies.Add(Frame(addr, cmd, Trace(data)));
+				else if (cmd == "MLST" && data.Length >= 2)
+					replies.Add(Frame(addr, cmd, data.Substring(0, 2) + StressTable[Math.Min(30, Convert.ToInt32(data.Substring(0, 2), 16) / 2)].ToString("0000")));
+				else if (cmd[0] == 'C')
+				{
+					string value = Significant(suffix, data);
+					values[key] = value;
+					// AGC zero and freeze report under their set command's name.
+					replies.Add(Frame(addr, (suffix == "GCZ" || suffix == "GCF") ? cmd : "R" + suffix, value));
+				}
+				else if (cmd[0] == 'R')
+					replies.Add(Frame(addr, cmd, Value(key, Significant(suffix, data))));
+				else if (cmd[0] == 'M')
+					replies.Add(Frame(addr, cmd, Value(addr + ":" + cmd, data)));
+			}
+			return replies;
+		}
+
+		/// <summary>
+		/// The status the cards report by themselves, built from the values they hold.
+		/// </summary>
+		public List<string> Status()
+		{
+			List<string> status = new List<string>();
+			lock (values)
+			{
+				for (int c = 0; c < 2; c++)
+				{
+					level[c] = Math.Max(-90, Math.Min(-20, level[c] + (rnd.NextDouble() - 0.5)));
+					int raw = (int)Math.Round((level[c] + 145) * 8.3);
+					status.Add(Frame(AGC[c], "RSSI", "0" + raw.ToString("0000") + "0"));
+					status.Add(Frame(IF[c], "RLCK", values[IF[c] + ":LCK"]));
+					status.Add(Frame(RF[c], "MRFL", values[RF[c] + ":MRFL"]));
+					status.Add(Frame(RF[c], "RFDC", values[RF[c] + ":FDC"]));
+					status.Add(Frame(RF[c], "RLST", (10 + rnd.Next(5)).ToString("0000")));
+					status.Add(Frame(IF[c], "RIFB", values[IF[c] + ":IFB"]));
+					status.Add(Frame(IF[c], "RVBW", values[IF[c] + ":VBW"]));
+					status.Add(Frame(IF[c], "RMOD", values[IF[c] + ":MOD"]));
+					status.Add(Frame(AGC[c], "CGCZ", values[AGC[c] + ":GCZ"]));
+					status.Add(Frame(AGC[c], "CGCF", values[AGC[c] + ":GCF"]));
+				}
+				status.Add(Frame("0105", "MAFL", values["0105:MAFL"]));
+				status.Add(Frame("0109", "RLCK", values["0109:LCK"]));
+				status.Add(Frame("0109", "RIFB", values["0109:IFB"]));
+				status.Add(Frame("0109", "RVBW", values["0109:VBW"]));
+				status.Add(Frame("0109", "RMOD", values["0109:MOD"]));
+			}
+			return status;
+		}
+
+		/// <summary>
+		/// One eye-diagram, constellation or SDI status packet per SDI channel, as its demod's
+		/// register 0x28 selects (1 constellation, 2 eye diagram, otherwise SDI status).
+		/// </summary>
+		public List<byte[]> Sdi()
+		{
+			List<byte[]> packets = new List<byte[]>();
+			lock (values)
+			{
+				for (int c = 0; c < 2; c++)
+				{
+					string mode = Value(IF[c] + ":DRG28", "280000");
+					if (mode.Length < 6 || (mode[5] != '1' && mode[5] != '2'))
+					{
+						packets.Add(new byte[] { (byte)c, 0x16, 0x03, 0x05, 0x03, 0x05 });
+						continue;
+					}
+					// 256 records of 6 bytes, I and Q big-endian in bytes 2-3 and 4-5.
+					byte[] p = new byte[1 + 0x600];
+					p[0] = (byte)c;
+					for (int r = 0; r < 256; r++)
+					{
+						double shape = mode[5] == '1' ? 1 : Math.Sin(Math.PI * (r % 8) / 7);
+						short i = (short)((rnd.Next(2) * 2 - 1) * 16000 * shape + rnd.Next(-1500, 1500));
+						short q = (short)((rnd.Next(2) * 2 - 1) * 16000 * shape + rnd.Next(-1500, 1500));
+						p[1 + r * 6 + 2] = (byte)(i >> 8);
+						p[1 + r * 6 + 3] = (byte)i;
+						p[1 + r * 6 + 4] = (byte)(q >> 8);
+						p[1 + r * 6 + 5] = (byte)q;
+					}
+					packets.Add(p);
+				}
+			}
+			return packets;
+		}
+
+		string Significant(string suffix, string data)
+		{
+			int w;
+			if (width.TryGetValue(suffix, out w) && data.Length > w)
+				data = data.Substring(0, w);
+			// The client sends the video bandwidth index with a leading zero.
+			if (suffix == "VBW" && data.Length == 3)
+				data = data.Substring(1);
+			return data;
+		}
+
+		string Value(string key, string otherwise)
+		{
+			string v;
+			return values.TryGetValue(key, out v) ? v : otherwise;
+		}
+
+		static string Frame(string addr, string cmd, string data)
+		{
+			return "[" + addr + cmd + data + "]";
+		}
+
+		/// <summary>
+		/// A spectral trace: the trace digit, then 512 bins of two characters (low, high byte).
+		/// </summary>
+		string Trace(string data)
+		{
+			char trace = data.Length > 0 && data[0] >= '0' && data[0] <= '2' ? data[0] : '0';
+			StringBuilder sb = new StringBuilder();
+			sb.Append(trace);
+			for (int i = 0; i <= 512; i++)
+			{
+				double d = (i - 256) / 12.0;
+				int v = (int)(40 + rnd.Next(30) + 6000 * Math.Exp(-d * d));
+				sb.Append((char)(v & 0xFF));
+				sb.Append((char)(v >> 8));
+			}
+			return sb.ToString();
+		}
+	}
+}

@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RC600A.Tests
+{
+	/// <summary>
+	/// Runs the program's own windows against stand-in units (stubs/Unit) started as processes on
+	/// loopback addresses, and pumps the window messages while a test waits for them.
+	/// </summary>
+	public static class Harness
+	{
+		static int nextPort = 5100;
+		static int nextHost = 10;
+		static readonly List<Process> units = new List<Process>();
+
+		static Harness()
+		{
+			// The program keeps its files in the per-user application data folder.
+			string home = Path.Combine(Path.GetTempPath(), "rc600a-tests-" + Process.GetCurrentProcess().Id);
+			Directory.CreateDirectory(home);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+			AppDomain.CurrentDomain.ProcessExit += (s, e) => { foreach (Process p in units) try { p.Kill(); } catch { } };
+		}
+
+		/// <summary>Starts a stand-in unit and returns its "IP:PORT" line for a receiver list.</summary>
+		public static string StartUnit(out Process unit, string name = null)
+		{
+			string endpoint = "127.0.0." + (nextHost++) + ":" + (nextPort++);
+			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unit.exe");
+			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + endpoint + (name == null ? "" : " \"" + name + "\""));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			unit = Process.Start(psi);
+			units.Add(unit);
+			unit.StandardOutput.ReadLine();		// "listening on ..."
+			Process p = unit;
+			new Thread(() => { try { while (p.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
+			return endpoint;
+		}
+
+		/// <summary>Writes a receiver list of the given lines and returns its path.</summary>
+		public static string RcvrList(params string[] lines)
+		{
+			string path = Path.Combine(Path.GetTempPath(), "rc600a-list-" + Guid.NewGuid().ToString("N") + ".ini");
+			File.WriteAllLines(path, new[] { "; receiver list" }.Concat(lines).ToArray());
+			return path;
+		}
+
+		/// <summary>Pumps window messages until the condition holds or the time is up.</summary>
+		public static bool Until(Func<bool> condition, int ms = 15000)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end)
+			{
+				Application.DoEvents();
+				try { if (condition()) return true; } catch (Exception) { }
+				Thread.Sleep(20);
+			}
+			return condition();
+		}
+
+		/// <summary>Pumps window messages for the given time.</summary>
+		public static void Pump(int ms)
+		{
+			Until(() => false, ms);
+		}
+
+		/// <summary>A field of the program's object, private or not.</summary>
+		public static T Field<T>(object o, string name)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+				if (f != null) return (T)f.GetValue(o);
+			}
+			throw new MissingFieldException(o.GetType().Name, name);
+		}
+
+		/// <summary>Clicks a menu item that is a field of the window, as a user would.</summary>
+		public static void Click(object window, string menuItem)
+		{
+			Field<MenuItem>(window, menuItem).PerformClick();
+			Application.DoEvents();
+		}
+
+		/// <summary>Opens the main window, loads the list and waits until each unit's Chassis window is set up.</summary>
+		public static RC600AStatus Connect(params string[] endpoints)
+		{
+			RC600AStatus main = new RC600AStatus();
+			main.Show();
+			main.Server.LoadRcvrList(RcvrList(endpoints));
+			main.Server.Connect();
+			Assert.True(Until(() => Chassis(main).Count(c => Field<bool>(c, "boolInitSetupDone")) == endpoints.Length), "units connected");
+			return main;
+		}
+
+		public static List<Chassis> Chassis(RC600AStatus main)
+		{
+			return main.MdiChildren.OfType<Chassis>().ToList();
+		}
+
+		/// <summary>Closes the main window and its connections.</summary>
+		public static void Close(RC600AStatus main)
+		{
+			main.Server.CloseAllConnections();
+			main.Close();
+			main.Dispose();
+			Pump(100);
+		}
+	}
+}

@@ -108,6 +108,35 @@ namespace RC600A.Tests
 			return main.MdiChildren.OfType<Chassis>().ToList();
 		}
 
+		/// <summary>
+		/// Runs an action that opens a modal dialog (a MessageBox, a confirmation) and answers the
+		/// dialog with the given result, as a user pressing its button would. Returns the dialogs'
+		/// texts.
+		/// </summary>
+		public static List<string> Answer(DialogResult result, Action action)
+		{
+			List<string> texts = new List<string>();
+			System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer();
+			tmr.Interval = 100;
+			tmr.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				{
+					if (f.Modal && f.Visible)
+					{
+						// Mono's message box draws its text itself and keeps it in a field.
+						FieldInfo msg = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+						texts.Add(f.Text + ": " + (msg != null ? msg.GetValue(f) : string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text))));
+						f.DialogResult = result;
+					}
+				}
+			};
+			tmr.Start();
+			try { action(); Pump(200); }
+			finally { tmr.Stop(); tmr.Dispose(); }
+			return texts;
+		}
+
 		/// <summary>Closes the main window and its connections.</summary>
 		public static void Close(RC600AStatus main)
 		{

@@ -18,6 +18,8 @@ namespace RC600A.Tests
 	/// </summary>
 	public static class Harness
 	{
+		// Each test run takes its own loopback range, so runs side by side don't collide.
+		static readonly int range = Process.GetCurrentProcess().Id % 200 + 20;
 		static int nextPort = 5100;
 		static int nextHost = 10;
 		static readonly List<Process> units = new List<Process>();
@@ -34,7 +36,7 @@ namespace RC600A.Tests
 		/// <summary>Starts a stand-in unit and returns its "IP:PORT" line for a receiver list.</summary>
 		public static string StartUnit(out Process unit, string name = null)
 		{
-			string endpoint = "127.0.0." + (nextHost++) + ":" + (nextPort++);
+			string endpoint = "127.0." + range + "." + (nextHost++) + ":" + (nextPort++);
 			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unit.exe");
 			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + endpoint + (name == null ? "" : " \"" + name + "\""));
 			psi.UseShellExecute = false;

@@ -803,7 +803,7 @@ namespace RC600A
             if (cboPolCMB1.SelectedIndex == 0) Pol = 'N';
             else if (cboPolCMB1.SelectedIndex == 1) Pol = 'I';
             Creater.Cmbr[0].Presets.AMPol = Pol;
-            CmdsOutCmbr1.CAMP(Pol.ToString());
+            CmdsOutCmbr1.CAMP(Pol.ToString(), true);
         }
 
         private void numUpDnCmbr2_ValueChanged(object sender, System.EventArgs e)
@@ -818,7 +818,7 @@ namespace RC600A
             if (cboPolCMB2.SelectedIndex == 0) Pol = 'N';
             else if (cboPolCMB2.SelectedIndex == 1) Pol = 'I';
             Creater.Cmbr[1].Presets.AMPol = Pol;
-            CmdsOutCmbr2.CAMP(Pol.ToString());
+            CmdsOutCmbr2.CAMP(Pol.ToString(), true);
         }
 
         /// <summary>

@@ -142,7 +142,9 @@ namespace RC600A
 
         private void Configuring_Load(object sender, System.EventArgs e)
         {
-            backgroundWorker1.RunWorkerAsync();
+            // Mono raises Load again when MdiParent is set on the shown form.
+            if (!backgroundWorker1.IsBusy)
+                backgroundWorker1.RunWorkerAsync();
         }
     }
 }

@@ -20,7 +20,9 @@ namespace RC600A
         {
             // The log starts null, so the first entry still begins with two line breaks, e.g.
             // "<03/14/2024 09:05:07> text".
-            strMyEventLog += "\r\n\r\n" + "<" + System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + ">" + " "+ strText;
+            // Entries come from several socket threads at once.
+            lock (this)
+                strMyEventLog += "\r\n\r\n" + "<" + System.DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss") + ">" + " "+ strText;
             // The window may not exist yet; entries keep accumulating regardless.
             if (Creater.NtwrkEventLogWindow != null)
             {

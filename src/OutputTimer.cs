@@ -61,6 +61,8 @@ namespace RC600A
 				{
 					Creater.Creater.Creater.Server.Send(Creater.IPAddress, 
 						(byte)Constants.sSERCMD, CmdType.Delay, CmdType.Command);
+					// Slaved panels repeat the command to their own cards
+					OnSlaving(new SlavingEventArgs(CmdType));
 				}
 				else if (CmdType.CardType == Constants.QUASONIX)
 				{

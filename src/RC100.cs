@@ -135,6 +135,7 @@ namespace RC600A
         // mainframe, but it can be processed from here for a window that has no mainframe.
         public void HardClose()
         {
+            Creater.myChassisSocket.Command -= new CommandEventHandler(this.myChassisSocket_Command);
             this.Hide();
             this.DestroyHandle();
         }

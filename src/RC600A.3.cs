@@ -415,8 +415,8 @@ public partial class RC600A : Form
             TapeChan[1].DisposeIt();
             TapeChan[1] = null;
         }
-        // The audio channels are handled in groups of three per window, so slot 0 being present
-        // means slots 1 and 2 and window 0 must be present too, or DisposeIt throws.
+        // The audio channels are handled in groups of three per window. A card builds one, two
+        // or three of them (see SetUpSystem), so slots 1 and 2 may be empty.
         if (AudioSCChan[0] != null)
         {
             intAudioSCCount = 0;
@@ -425,9 +425,9 @@ public partial class RC600A : Form
             AudioSC3Disabled();
             AudioSCChan[0].DisposeIt();
             AudioSCChan[0] = null;
-            AudioSCChan[1].DisposeIt();
+            if (AudioSCChan[1] != null) AudioSCChan[1].DisposeIt();
             AudioSCChan[1] = null;
-            AudioSCChan[2].DisposeIt();
+            if (AudioSCChan[2] != null) AudioSCChan[2].DisposeIt();
             AudioSCChan[2] = null;
             AudioSCWindow[0].DisposeIt();
             AudioSCWindow[0] = null;
@@ -440,9 +440,9 @@ public partial class RC600A : Form
             AudioSC6Disabled(); 
             AudioSCChan[3].DisposeIt();
             AudioSCChan[3] = null;
-            AudioSCChan[4].DisposeIt();
+            if (AudioSCChan[4] != null) AudioSCChan[4].DisposeIt();
             AudioSCChan[4] = null;
-            AudioSCChan[5].DisposeIt();
+            if (AudioSCChan[5] != null) AudioSCChan[5].DisposeIt();
             AudioSCChan[5] = null;
             AudioSCWindow[1].DisposeIt();
             AudioSCWindow[1] = null;

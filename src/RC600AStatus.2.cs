@@ -98,7 +98,11 @@ namespace RC600A
 	
 		public virtual void OnTCPCommand(TCPCommandEventArgs e) 
 		{
-			if(TCPCommand!=null) TCPCommand(this, e);
+			// A window whose handle is being rebuilt or is gone cannot take the message; the other
+			// windows still get it and the connection goes on.
+			if(TCPCommand!=null)
+				foreach (TCPCommandEventHandler handler in TCPCommand.GetInvocationList())
+					try { handler(this, e); } catch (InvalidOperationException) {}
 		}
 
 		/// <summary>
@@ -109,7 +113,9 @@ namespace RC600A
 	
 		public virtual void OnCommand(CommandEventArgs e) 
 		{
-			if(Command!=null) Command(this, e);
+			if(Command!=null)
+				foreach (CommandEventHandler handler in Command.GetInvocationList())
+					try { handler(this, e); } catch (InvalidOperationException) {}
 		}
 	}
 	#endregion ChassisSocket Class
@@ -508,6 +514,15 @@ namespace RC600A
 			{
 				int iRx  = m_socketPacket.m_currentSocket.EndReceive(asyn);
 				TCPCommandEventArgs a;
+
+				// No bytes means the unit has closed the connection
+				if (iRx == 0)
+				{
+					Creater.NtwrkEventLog.WriteToLog("Connection lost to unit at " + m_socketPacket.m_clientAddress);
+					m_socketPacket.m_currentSocket.Close();
+					Creater.UpdateClientList();
+					return;
+				}
 
 				byte[] byTemp2 = new byte[iRx];
 

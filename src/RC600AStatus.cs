@@ -697,7 +697,9 @@ namespace RC600A
 										if (((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow != null)
 										{
 											((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow.Visible = false;
-											((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow.Close();
+											// Closed once the worker list is unlocked: its closing waits for
+											// queued commands, which Server.Send sends under that lock.
+											this.BeginInvoke(new MethodInvoker(((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow.Close));
 										}
 										// The system is removed from the shared list under its
 										// lock, because the list is also read by preset creation
@@ -727,7 +729,7 @@ namespace RC600A
 									if (((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow != null)
 									{
 										((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow.Visible = false;
-										((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow.Close();
+										this.BeginInvoke(new MethodInvoker(((Chassis)this.MdiChildren[intMDIIndex]).CtrlWindow.Close));
 									}
 									lock(ChassisSystemList)
 									{
@@ -1199,7 +1201,7 @@ namespace RC600A
 					return false;
 				if (t.IsArray)
 					return IsAllowed(t.GetElementType());
-				if (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan) || t == typeof(Guid) || t == typeof(ArrayList) || t == typeof(Hashtable))
+				if (t.IsPrimitive || t.IsEnum || t == typeof(object) || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan) || t == typeof(Guid) || typeof(ArrayList).IsAssignableFrom(t) || t == typeof(Hashtable))
 					return true;
 				if (t.IsGenericType && t.Namespace == "System.Collections.Generic")
 				{

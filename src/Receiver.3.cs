@@ -58,8 +58,9 @@ namespace RC600A
 		#endregion
 
 		/// <summary>
-		/// Unhooks from the demodulation, chassis socket and gain-control events on every call, not
-		/// only when disposing is true, so this form stops receiving their callbacks after close.
+		/// Unhooks from the demodulation, chassis socket, slaving and gain-control events on every
+		/// call, not only when disposing is true, so this form stops receiving their callbacks after
+		/// close.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -78,6 +79,7 @@ namespace RC600A
 				Demod.DDCFreqUpdateEvent -= new Demodulation.DDCFreqUpdateEventHandler(Demod_DDCFreqUpdateEvent);			
 				Creater.myChassisSocket.Command -= new CommandEventHandler(myChassisSocket_Command);
 				Creater.myChassisSocket.TCPCommand -= new TCPCommandEventHandler(myChassisSocket_TCPCommand);
+				Creater.CmdOutput.Slaving -= new SlavingEventHandler(CmdOutput_Slaving);
 				Demod.DemodFormat -= new DemodEventHandler(Demod_DemodFormat);
 				AGC.AGCSettings -=new StringEventHandler(AGC_AGCSettings);
 				AGC.DisposeIt();

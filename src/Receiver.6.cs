@@ -10,12 +10,22 @@ namespace RC600A
 	public partial class Receiver : Form
 	{
 		/// <summary>
-		/// Shows or hides the slave markers. intChan is expected to be 1 to 4; any other value
-		/// leaves the label's earlier text as it was while still making it visible.
+		/// Shows or hides the slave markers and hooks this channel and its AGC to the commands of
+		/// the receiver it follows. intChan is the one-based channel of that receiver, which must
+		/// exist when boolSlaved is true.
 		/// </summary>
 		public void SlaveMode(bool boolSlaved, int intChan)
 		{
+			// The master's commands reach this channel through the output timer's Slaving event.
+			Creater.CmdOutput.Slaving -= new SlavingEventHandler(CmdOutput_Slaving);
+			AGC.SlaveMode(false);
 			if (boolSlaved) {
+				Receiver rcvrMaster = Creater.Rcvr[intChan - 1];
+				SlaveAddress = new string[4] { rcvrMaster.CardAddress[0], rcvrMaster.CardAddress[1], rcvrMaster.CardAddress[2], rcvrMaster.CardAddress[4] };
+				Creater.CmdOutput.Slaving += new SlavingEventHandler(CmdOutput_Slaving);
+				AGC.SlaveAddr = new string[1] { rcvrMaster.CardAddress[1] };
+				AGC.SlaveMode(true);
+
 				lblSlave.Visible = true;
 				lblSlavedTo.Visible = true;
 

@@ -577,7 +577,7 @@ namespace RC600A
 									// On PCT602ECIFI the partner is never retuned, because each
 									// channel sends its own suffixed CEBD. On other cards the
 									// partner is retuned only if it is not already in "00".
-									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
+									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
 										Creater.Rcvr[(int) this.Tag + 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -594,7 +594,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag - 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
+									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
 										Creater.Rcvr[(int) this.Tag - 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -668,7 +668,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag + 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
+									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
 										Creater.Rcvr[(int) this.Tag + 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -683,7 +683,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag - 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
+									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
 										Creater.Rcvr[(int) this.Tag - 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -750,7 +750,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag + 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
+									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
 										Creater.Rcvr[(int) this.Tag + 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -765,7 +765,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag - 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
+									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
 										Creater.Rcvr[(int) this.Tag - 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -832,7 +832,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag + 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
+									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
 										Creater.Rcvr[(int) this.Tag + 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -847,7 +847,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag - 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
+									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
 										Creater.Rcvr[(int) this.Tag - 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -914,7 +914,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag + 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
+									if (Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
 										Creater.Rcvr[(int) this.Tag + 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -929,7 +929,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag - 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
+									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
 										Creater.Rcvr[(int) this.Tag - 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -996,7 +996,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag + 1] != null) {
-									if ((Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00") & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
+									if ((Creater.Rcvr[(int) this.Tag + 1].EBandMode != "00") && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO E BAND
 										Creater.Rcvr[(int) this.Tag + 1].numUpDnRF_Value = inputfreq;
 									}
 								}
@@ -1011,7 +1011,7 @@ namespace RC600A
 									strEBandMode = "00";
 								}
 								if (Creater.Rcvr[(int) this.Tag - 1] != null) {
-									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" & !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
+									if (Creater.Rcvr[(int) this.Tag - 1].EBandMode != "00" && !strNameECIF.Contains("PCT602ECIFI")) {//****** NO EBAND
 										Creater.Rcvr[(int) this.Tag - 1].numUpDnRF_Value = inputfreq;
 									}
 								}

@@ -118,9 +118,10 @@ if (Creater.SystemCards[i - OptionCardCount].Name == "PCT601M") {
                                 MenuItem mnuCardAddr = new MenuItem(AddrToFind);
                                 MenuItem[] MISubFolder = { mnuParentCard, mnuVersion, mnuCardAddr };
                                 System.Collections.IEnumerator myEnumerator = SystemCards[j].contextMenu_Ctrl.MenuItems.GetEnumerator();
-                                // Moves the enumerator to the second context menu item; the option
-                                // card's name, version and address are added under it.
-                                myEnumerator.MoveNext(); myEnumerator.MoveNext();
+                                // Moves the enumerator to the card's only context menu item (AGC
+                                // Component); the option card's name, version and address are added
+                                // under it.
+                                myEnumerator.MoveNext();
                                 MenuItem mnuChild = (MenuItem)myEnumerator.Current;
                                 mnuChild.MenuItems.AddRange(MISubFolder);
                                 // An attached option card takes no row, so the row offset grows by
@@ -136,7 +137,7 @@ if (Creater.SystemCards[i - OptionCardCount].Name == "PCT601M") {
                                 MenuItem mnuCardAddr = new MenuItem(AddrToFind);
                                 MenuItem[] MISubFolder = { mnuParentCard, mnuVersion, mnuCardAddr };
                                 System.Collections.IEnumerator myEnumerator = SystemCards[j].contextMenu_Ctrl.MenuItems.GetEnumerator();
-                                myEnumerator.MoveNext(); myEnumerator.MoveNext();
+                                myEnumerator.MoveNext();
                                 MenuItem mnuChild = (MenuItem)myEnumerator.Current;
                                 mnuChild.MenuItems.AddRange(MISubFolder);
                                 OptionCardCount++;
@@ -150,7 +151,7 @@ if (Creater.SystemCards[i - OptionCardCount].Name == "PCT601M") {
                                 MenuItem mnuCardAddr = new MenuItem(AddrToFind);
                                 MenuItem[] MISubFolder = { mnuParentCard, mnuVersion, mnuCardAddr };
                                 System.Collections.IEnumerator myEnumerator = SystemCards[j].contextMenu_Ctrl.MenuItems.GetEnumerator();
-                                myEnumerator.MoveNext(); myEnumerator.MoveNext();
+                                myEnumerator.MoveNext();
                                 MenuItem mnuChild = (MenuItem)myEnumerator.Current;
                                 mnuChild.MenuItems.AddRange(MISubFolder);
                                 OptionCardCount++;
@@ -164,7 +165,7 @@ if (Creater.SystemCards[i - OptionCardCount].Name == "PCT601M") {
                                 MenuItem mnuCardAddr = new MenuItem(AddrToFind);
                                 MenuItem[] MISubFolder = { mnuParentCard, mnuVersion, mnuCardAddr };
                                 System.Collections.IEnumerator myEnumerator = SystemCards[j].contextMenu_Ctrl.MenuItems.GetEnumerator();
-                                myEnumerator.MoveNext(); myEnumerator.MoveNext();
+                                myEnumerator.MoveNext();
                                 MenuItem mnuChild = (MenuItem)myEnumerator.Current;
                                 mnuChild.MenuItems.AddRange(MISubFolder);
                                 OptionCardCount++;

@@ -85,6 +85,7 @@ namespace RC600A {
                 case Constants.sRSSICAL: //0x86
                 case Constants.sANTNACF: //0x87
                 case Constants.sAGCATTN: //0x8F
+                case Constants.sSUBSYSSETT: //0x91
                 case Constants.sRCVSETT: //0x92
                 case Constants.sCMBSETT: //0x93
                 case Constants.sTPESETT: //0x94

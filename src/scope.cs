@@ -93,7 +93,6 @@ namespace RC600A
             }
             this.strIPAddress = myIPAddress;
             this.Text = this.Text + " " + this.strChanName + " //" + this.strIPAddress;
-            // This subscription is not removed in OnClosing, unlike the per-channel SDI handler.
             this.Creater.myChassisSocket.Command += new CommandEventHandler(myChassisSocket_Command);
             // The designer already defines SeriesI0 and SeriesQ0, so numbering starts at 1 to give
             // 32 traces per chart area, one per eye trace.
@@ -147,6 +146,7 @@ namespace RC600A
             {
                 this.Creater.CommandSDI_CMB2 -= new ByteArrayEventHandler(ProcessData);
             }
+            this.Creater.myChassisSocket.Command -= new CommandEventHandler(myChassisSocket_Command);
             // Mode 0x03 (off, SDI output) is written to register 0x28 on close, so the card is not
             // left streaming scope data.
             CmdsOut.CDRG(0x03,0x28);

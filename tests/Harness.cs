@@ -143,6 +143,9 @@ namespace RC600A.Tests
 		public static void Close(RC600AStatus main)
 		{
 			main.Server.CloseAllConnections();
+			// Closing the connections restarts the reconnect timer; it must not fire on the closed window.
+			main.Server.ReConnectTmr.Change(-1, -1);
+			Pump(200);
 			main.Close();
 			main.Dispose();
 			Pump(100);

@@ -8,10 +8,10 @@ using RC600A;
 namespace UnitStandIn
 {
 	/// <summary>
-	/// A fixed chassis of two receivers (RF, demod and AGC card each), a combiner with its demod,
-	/// a tape card, a three-channel audio sub-carrier card, the 70 MHz demod (RC100), an AGC card,
-	/// a spectral card and an E-band IF card. Each card keeps one value per command suffix: a set
-	/// command Cxxx stores it and a query Rxxx reads it back.
+	/// A fixed chassis of two receivers (RF, demod and AGC card each), a combiner with its demod
+	/// and balance card, a tape card, a three-channel audio sub-carrier card, the 70 MHz demod
+	/// (RC100), an AGC card, a spectral card and an E-band IF card. Each card keeps one value per
+	/// command suffix: a set command Cxxx stores it and a query Rxxx reads it back.
 	/// </summary>
 	class Cards
 	{
@@ -38,15 +38,16 @@ namespace UnitStandIn
 		readonly Dictionary<string, string> values = new Dictionary<string, string>();
 		readonly Random rnd = new Random();
 		readonly double[] level = { -52, -58 };
+		int statusRound;
 
 		public Cards()
 		{
 			// Ends with a null entry: the client scans the list up to the first null.
 			Config = new UserTypes.CardInfoType[] {
-				Card(1, 3, "T60325", "V1.28"), Card(1, 4, "T60325", "V1.28"),
-				Card(1, 1, "R616SF", "V1.28"), Card(1, 2, "R616SF", "V1.28"),
+				Card(1, 3, "T60325", "V1.28"), Card(1, 4, "T60325", "V2.10"),
+				Card(1, 1, "R616NE", "V1.28"), Card(1, 2, "R616SF", "V1.28"),
 				Card(1, 21, "T603S0", "V1.28"), Card(1, 22, "T603S0", "V1.28"),
-				Card(1, 5, "DC6030", "V1.28"), Card(1, 9, "R616SF", "V1.28"),
+				Card(1, 5, "DvCmbPrPtD", "V1.28"), Card(1, 9, "R616SF", "V1.28"), Card(1, 51, "BAL603", "V1.10"),
 				Card(1, 10, "IT603", "V1.10"), Card(1, 41, "VP603", "V1.10"),
 				Card(1, 73, "RC100D", "V1.10"), Card(1, 50, "AGC600", "V1.10"),
 				Card(1, 90, "SPEC600", "V1.10"), Card(1, 82, "T602ECIF0", "V1.10"),
@@ -73,7 +74,7 @@ namespace UnitStandIn
 		}
 
 		/// <summary>
-		/// Tunes the cards to the unit's settings: frequency, IF and video bandwidth.
+		/// Tunes the cards to the unit's settings: frequency, IF and video bandwidth, AM filter.
 		/// </summary>
 		public void Apply(SystemSettings s)
 		{
@@ -84,9 +85,11 @@ namespace UnitStandIn
 					values[RF[c] + ":FDC"] = s.GetRcvrSetting(c).InputFreq.ToString("0.0", CultureInfo.InvariantCulture);
 					values[IF[c] + ":IFB"] = s.GetRcvrSetting(c).IFBW.ToString("00");
 					values[IF[c] + ":VBW"] = s.GetRcvrSetting(c).VideoBW0.ToString("00");
+					values[RF[c] + ":AMF"] = ((int)s.GetRcvrSetting(c).AMFilterFreq).ToString("000000");
 				}
 				values["0109:IFB"] = s.GetCmbrSetting(0).IFBW.ToString("00");
 				values["0109:VBW"] = s.GetCmbrSetting(0).VideoBW0.ToString("00");
+				values["0105:AMF"] = ((int)s.GetCmbrSetting(0).AMFilterFreq).ToString("000000");
 			}
 		}
 
@@ -109,22 +112,53 @@ namespace UnitStandIn
 			string cmd = s.Substring(5, 4);
 			string data = s.Substring(9, s.Length - 10);
 			string suffix = cmd.Substring(1);
-			// Register commands keep one value per register.
-			string key = addr + ":" + suffix + (suffix == "DRG" && data.Length >= 2 ? data.Substring(0, 2) : "");
+			// Register commands keep one value per register, output routing one per output.
+			string key = addr + ":" + suffix + (suffix == "DRG" && data.Length >= 2 ? data.Substring(0, 2) : "") + (suffix == "CPT" && data.Length >= 2 ? data.Substring(1, 1) : "");
 			lock (values)
 			{
 				if (cmd == "STRT" || cmd == "DONE")
 					replies.Add(s);
 				else if (cmd == "RFFT")
 					replies.Add(Frame(addr, cmd, Trace(data)));
+				else if (suffix == "TRM" && addr.EndsWith("90") && data.Length >= 5)
+				{
+					// The spectral card keeps a span per trace and reports it without leading zeros.
+					if (cmd[0] == 'C')
+						values[addr + ":TRM" + data[0]] = data.Substring(1, 4);
+					replies.Add(Frame(addr, "RTRM", data[0] + int.Parse(Value(addr + ":TRM" + data[0], "3990")).ToString()));
+				}
+				else if (suffix == "VBW" && data.Length >= 3 && data[2] == '2')
+				{
+					// The second output's video bandwidth is reported after the first one's.
+					if (cmd[0] == 'C')
+						values[addr + ":VBW2"] = data.Substring(0, 2);
+					replies.Add(Frame(addr, "RVBW", Value(addr + ":VBW", "00") + Value(addr + ":VBW2", "00")));
+				}
+				else if ((suffix == "PSD" || suffix == "RDL") && data.Length >= 3)
+				{
+					// The post-detection DAC (three hex digits) and the RSS delta level (two digits)
+					// are set for one channel, given first, and reported for both channels.
+					if (cmd[0] == 'C')
+						values[addr + ":" + suffix + data[0]] = suffix == "PSD" ? Convert.ToInt32(data.Substring(1, data.Length - 3), 16).ToString("X3") : data.Substring(1, 2);
+					string none = suffix == "PSD" ? "000" : "01";
+					replies.Add(Frame(addr, "R" + suffix, Value(addr + ":" + suffix + "1", none) + Value(addr + ":" + suffix + "2", none)));
+				}
+				else if (cmd[0] == 'C' && (suffix == "FRQ" || suffix == "ADJ" || suffix == "VDJ" || suffix == "EMP") && data.Length >= 2)
+				{
+					// The audio sub-carrier card takes the channel before the value and reports it
+					// after the value.
+					string value = data.Substring(1, Math.Min(suffix == "FRQ" ? 2 : suffix == "EMP" ? 1 : 4, data.Length - 1)) + data[0];
+					values[addr + ":" + suffix + data[0]] = value;
+					replies.Add(Frame(addr, "R" + suffix, value));
+				}
 				else if (cmd == "MLST" && data.Length >= 2)
 					replies.Add(Frame(addr, cmd, data.Substring(0, 2) + StressTable[Math.Min(30, Convert.ToInt32(data.Substring(0, 2), 16) / 2)].ToString("0000")));
 				else if (cmd[0] == 'C')
 				{
 					string value = Significant(suffix, data);
 					values[key] = value;
-					// AGC zero and freeze report under their set command's name.
-					replies.Add(Frame(addr, (suffix == "GCZ" || suffix == "GCF") ? cmd : "R" + suffix, value));
+					// AGC zero and freeze, combiner zero and balance report under their set command's name.
+					replies.Add(Frame(addr, (suffix == "GCZ" || suffix == "GCF" || suffix == "ZRO" || suffix == "BAL") ? cmd : "R" + suffix, value));
 				}
 				else if (cmd[0] == 'R')
 					replies.Add(Frame(addr, cmd, Value(key, Significant(suffix, data))));
@@ -140,6 +174,9 @@ namespace UnitStandIn
 		public List<string> Status()
 		{
 			List<string> status = new List<string>();
+			// Settings are reported once every ten rounds: the client takes a pause of some
+			// seconds in their read-backs as the cue to show the unit's values in its controls.
+			bool settings = statusRound++ % 10 == 0;
 			lock (values)
 			{
 				for (int c = 0; c < 2; c++)
@@ -149,19 +186,28 @@ namespace UnitStandIn
 					status.Add(Frame(AGC[c], "RSSI", "0" + raw.ToString("0000") + "0"));
 					status.Add(Frame(IF[c], "RLCK", values[IF[c] + ":LCK"]));
 					status.Add(Frame(RF[c], "MRFL", values[RF[c] + ":MRFL"]));
-					status.Add(Frame(RF[c], "RFDC", values[RF[c] + ":FDC"]));
+					if (settings)
+						status.Add(Frame(RF[c], "RFDC", values[RF[c] + ":FDC"]));
 					status.Add(Frame(RF[c], "RLST", (10 + rnd.Next(5)).ToString("0000")));
-					status.Add(Frame(IF[c], "RIFB", values[IF[c] + ":IFB"]));
-					status.Add(Frame(IF[c], "RVBW", values[IF[c] + ":VBW"]));
+					if (settings)
+					{
+						status.Add(Frame(IF[c], "RIFB", values[IF[c] + ":IFB"]));
+						status.Add(Frame(IF[c], "RVBW", values[IF[c] + ":VBW"]));
+					}
 					status.Add(Frame(IF[c], "RMOD", values[IF[c] + ":MOD"]));
 					status.Add(Frame(AGC[c], "CGCZ", values[AGC[c] + ":GCZ"]));
 					status.Add(Frame(AGC[c], "CGCF", values[AGC[c] + ":GCF"]));
 				}
 				status.Add(Frame("0105", "MAFL", values["0105:MAFL"]));
 				status.Add(Frame("0109", "RLCK", values["0109:LCK"]));
-				status.Add(Frame("0109", "RIFB", values["0109:IFB"]));
-				status.Add(Frame("0109", "RVBW", values["0109:VBW"]));
+				if (settings)
+				{
+					status.Add(Frame("0109", "RIFB", values["0109:IFB"]));
+					status.Add(Frame("0109", "RVBW", values["0109:VBW"]));
+				}
 				status.Add(Frame("0109", "RMOD", values["0109:MOD"]));
+				for (char trace = '0'; trace <= '2'; trace++)
+					status.Add(Frame("0190", "RFFT", Trace(trace.ToString())));
 			}
 			return status;
 		}
@@ -186,11 +232,18 @@ namespace UnitStandIn
 					// 256 records of 6 bytes, I and Q big-endian in bytes 2-3 and 4-5.
 					byte[] p = new byte[1 + 0x600];
 					p[0] = (byte)c;
+					int si = 1, sq = 1;
 					for (int r = 0; r < 256; r++)
 					{
+						// Eye diagram: each trace of 8 records is one symbol, rising or falling.
+						if (r % 8 == 0 || mode[5] == '1')
+						{
+							si = rnd.Next(2) * 2 - 1;
+							sq = rnd.Next(2) * 2 - 1;
+						}
 						double shape = mode[5] == '1' ? 1 : Math.Sin(Math.PI * (r % 8) / 7);
-						short i = (short)((rnd.Next(2) * 2 - 1) * 16000 * shape + rnd.Next(-1500, 1500));
-						short q = (short)((rnd.Next(2) * 2 - 1) * 16000 * shape + rnd.Next(-1500, 1500));
+						short i = (short)(si * 16000 * shape + rnd.Next(-1500, 1500));
+						short q = (short)(sq * 16000 * shape + rnd.Next(-1500, 1500));
 						p[1 + r * 6 + 2] = (byte)(i >> 8);
 						p[1 + r * 6 + 3] = (byte)i;
 						p[1 + r * 6 + 4] = (byte)(q >> 8);
@@ -207,9 +260,9 @@ namespace UnitStandIn
 			int w;
 			if (width.TryGetValue(suffix, out w) && data.Length > w)
 				data = data.Substring(0, w);
-			// The client sends the video bandwidth index with a leading zero.
+			// The client sends the video bandwidth index (two digits) and then the output, 1 or 2.
 			if (suffix == "VBW" && data.Length == 3)
-				data = data.Substring(1);
+				data = data.Substring(0, 2);
 			return data;
 		}
 

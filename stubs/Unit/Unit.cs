@@ -63,6 +63,8 @@ namespace UnitStandIn
 			cards.Apply(sysSett);
 			// The client orders its windows by the first two digits of the system name.
 			names.SysName = args.Length > 1 ? args[1] : (port % 100).ToString("00") + " Stand-in Unit " + port;
+			// The stand-in holds no calibration password until a client sets one.
+			names.CalPassword = "";
 
 			TcpListener listener = new TcpListener(address, port);
 			listener.Start();
@@ -278,11 +280,9 @@ namespace UnitStandIn
 					ToAll(code, data, true);
 					break;
 				case Constants.sSUBSYSSETT:
-					// The client takes a 0x91 reply as one object, not [sub-system][settings], so
-					// the unit answers with its whole settings.
 					SetSubSystem((SystemSettings)data, ch);
 					cards.Apply(sysSett);
-					ToAll(Constants.sSYSSETT, sysSett, true);
+					ToAll(code, ch, sysSett, true);
 					break;
 				case Constants.sRCVSETT:
 					sysSett.SetRcvrSetting((RcvrSettings)data, ch);

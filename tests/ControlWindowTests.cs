@@ -343,7 +343,7 @@ namespace RC600A.Tests
 				w.Close();
 			Harness.Click(main, "menuItemReConnectTmrOFF");
 			u.Kill();
-			u.WaitForExit();
+			u.WaitForExit(10000);
 			Harness.Pump(500);
 			Harness.Close(main);
 		}

@@ -51,7 +51,7 @@ namespace RC600A.Tests
 			Process u1, down, u2 = null;
 			string a = Harness.StartUnit(out u1), b = Harness.StartUnit(out down);
 			down.Kill();
-			down.WaitForExit();
+			down.WaitForExit(10000);
 			RC600AStatus main = Open(a, b);
 			try
 			{
@@ -107,7 +107,7 @@ namespace RC600A.Tests
 			Process u1, down, u2 = null;
 			string a = Harness.StartUnit(out u1), b = Harness.StartUnit(out down);
 			down.Kill();
-			down.WaitForExit();
+			down.WaitForExit(10000);
 			RC600AStatus main = Open(a, b);
 			try
 			{

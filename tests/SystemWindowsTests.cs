@@ -381,7 +381,7 @@ namespace RC600A.Tests
 		static void Hold(Process unit, bool still)
 		{
 			if (!unit.HasExited)
-				Process.Start("kill", (still ? "-STOP " : "-CONT ") + unit.Id).WaitForExit();
+				Process.Start("kill", (still ? "-STOP " : "-CONT ") + unit.Id).WaitForExit(10000);
 		}
 
 		/// <summary>

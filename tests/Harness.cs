@@ -26,8 +26,9 @@ namespace RC600A.Tests
 
 		static Harness()
 		{
-			// The program keeps its files in the per-user application data folder.
-			string home = Path.Combine(Path.GetTempPath(), "rc600a-tests-" + Process.GetCurrentProcess().Id);
+			// The program keeps its files in the per-user application data folder: a new one each
+			// run, so no run reads what an earlier one left.
+			string home = Path.Combine(Path.GetTempPath(), "rc600a-tests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(home);
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
 			AppDomain.CurrentDomain.ProcessExit += (s, e) => { foreach (Process p in units) try { p.Kill(); } catch { } };

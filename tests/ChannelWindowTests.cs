@@ -19,7 +19,7 @@ namespace RC600A.Tests
 		{
 			Process u1;
 			List<string> got = new List<string>();
-			RC600AStatus main = Harness.Connect(StartUnit(out u1, got));
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u1, received: got));
 			try
 			{
 				Chassis c = Harness.Chassis(main)[0];
@@ -151,7 +151,7 @@ namespace RC600A.Tests
 		{
 			Process u1;
 			List<string> got = new List<string>();
-			RC600AStatus main = Harness.Connect(StartUnit(out u1, got));
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u1, received: got));
 			try
 			{
 				Chassis c = Harness.Chassis(main)[0];
@@ -196,7 +196,7 @@ namespace RC600A.Tests
 		{
 			Process u1;
 			List<string> got = new List<string>();
-			RC600AStatus main = Harness.Connect(StartUnit(out u1, got));
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u1, received: got));
 			try
 			{
 				Chassis c = Harness.Chassis(main)[0];
@@ -235,7 +235,7 @@ namespace RC600A.Tests
 		{
 			Process u1;
 			List<string> got = new List<string>();
-			RC600AStatus main = Harness.Connect(StartUnit(out u1, got));
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u1, received: got));
 			try
 			{
 				Chassis c = Harness.Chassis(main)[0];
@@ -333,35 +333,5 @@ namespace RC600A.Tests
 			typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 			Application.DoEvents();
 		}
-
-		/// <summary>
-		/// Starts a stand-in unit as Harness.StartUnit does, keeping the text commands it prints as
-		/// it receives them ("[AAAACCCCdata]").
-		/// </summary>
-		static string StartUnit(out Process unit, List<string> received)
-		{
-			string endpoint = "127.0." + (Process.GetCurrentProcess().Id % 200 + 20) + "." + (nextHost++) + ":" + (nextPort++);
-			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unit.exe") + "\" " + endpoint);
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			unit = Process.Start(psi);
-			unit.StandardOutput.ReadLine();
-			Process p = unit;
-			new System.Threading.Thread(() =>
-			{
-				try
-				{
-					string line;
-					while ((line = p.StandardOutput.ReadLine()) != null)
-						lock (received) received.Add(line.Substring(line.IndexOf(' ') + 1));
-				}
-				catch { }
-			}) { IsBackground = true }.Start();
-			return endpoint;
-		}
-
-		// Addresses of their own, apart from the ones the harness hands out.
-		static int nextHost = 200;
-		static int nextPort = 6000;
 	}
 }

@@ -34,20 +34,39 @@ namespace RC600A.Tests
 			AppDomain.CurrentDomain.ProcessExit += (s, e) => { foreach (Process p in units) try { p.Kill(); } catch { } };
 		}
 
-		/// <summary>Starts a stand-in unit and returns its "IP:PORT" line for a receiver list.</summary>
-		public static string StartUnit(out Process unit, string name = null)
+		/// <summary>
+		/// Starts a stand-in unit and returns its "IP:PORT" line for a receiver list; the text
+		/// commands it prints as it receives them ("[AAAACCCCdata]") go to the given list.
+		/// </summary>
+		public static string StartUnit(out Process unit, string name = null, List<string> received = null)
 		{
 			string endpoint = "127.0." + range + "." + (nextHost++) + ":" + (nextPort++);
+			unit = UnitAt(endpoint, name, received);
+			return endpoint;
+		}
+
+		/// <summary>Starts a stand-in unit at a given endpoint, e.g. one that was down when the list loaded.</summary>
+		public static Process UnitAt(string endpoint, string name = null, List<string> received = null)
+		{
 			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unit.exe");
 			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + endpoint + (name == null ? "" : " \"" + name + "\""));
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
-			unit = Process.Start(psi);
+			Process unit = Process.Start(psi);
 			units.Add(unit);
 			unit.StandardOutput.ReadLine();		// "listening on ..."
-			Process p = unit;
-			new Thread(() => { try { while (p.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
-			return endpoint;
+			new Thread(() =>
+			{
+				try
+				{
+					string line;
+					while ((line = unit.StandardOutput.ReadLine()) != null)
+						if (received != null)
+							lock (received) received.Add(line.Substring(line.IndexOf(' ') + 1));
+				}
+				catch { }
+			}) { IsBackground = true }.Start();
+			return unit;
 		}
 
 		/// <summary>Writes a receiver list of the given lines and returns its path.</summary>

@@ -56,7 +56,7 @@ namespace RC600A.Tests
 			try
 			{
 				Assert.True(Harness.Until(() => NotConnected(main, b) != null), "down unit listed **NC**");
-				u2 = UnitAt(b);
+				u2 = Harness.UnitAt(b);
 				NotConnected(main, b).PerformClick();
 				Assert.True(Harness.Until(() => SetUp(main) == 2), "reconnected");
 				Assert.Null(NotConnected(main, b));
@@ -112,7 +112,7 @@ namespace RC600A.Tests
 			try
 			{
 				Assert.True(Harness.Until(() => NotConnected(main, b) != null), "down unit listed **NC**");
-				u2 = UnitAt(b);
+				u2 = Harness.UnitAt(b);
 				Harness.Click(main, "menuItemRequestConnectAll");
 				Assert.True(Harness.Until(() => SetUp(main) == 2), "all connected");
 
@@ -378,18 +378,6 @@ namespace RC600A.Tests
 			try { action(); Harness.Pump(200); }
 			finally { tmr.Stop(); tmr.Dispose(); }
 			return texts;
-		}
-
-		// Starts a stand-in unit at a given endpoint, e.g. one that was down when the list loaded.
-		static Process UnitAt(string endpoint)
-		{
-			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unit.exe") + "\" " + endpoint);
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			Process unit = Process.Start(psi);
-			unit.StandardOutput.ReadLine();
-			new Thread(() => { try { while (unit.StandardOutput.ReadLine() != null) { } } catch { } }) { IsBackground = true }.Start();
-			return unit;
 		}
 
 		// Stops the reconnect timer and lets the closed connections' callbacks reach the window

@@ -150,7 +150,7 @@ namespace RC600A.Tests
 		{
 			List<string> received;
 			Process u;
-			RC600AStatus main = Harness.Connect(StartLoggedUnit(out u, out received));
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, received: received = new List<string>()));
 			try
 			{
 				Chassis c = Harness.Chassis(main)[0];
@@ -408,22 +408,6 @@ namespace RC600A.Tests
 			try { unit.Kill(); } catch (InvalidOperationException) { }
 		}
 
-		/// <summary>Starts a stand-in unit like Harness.StartUnit and keeps the text commands it prints.</summary>
-		static string StartLoggedUnit(out Process unit, out List<string> received)
-		{
-			string endpoint = "127.0." + (Process.GetCurrentProcess().Id % 200 + 20) + "." + (200 + loggedUnits) + ":" + (5900 + loggedUnits);
-			loggedUnits++;
-			ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unit.exe") + "\" " + endpoint);
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			unit = Process.Start(psi);
-			unit.StandardOutput.ReadLine();
-			List<string> lines = received = new List<string>();
-			Process p = unit;
-			new Thread(() => { try { string l; while ((l = p.StandardOutput.ReadLine()) != null) lock (lines) lines.Add(l); } catch { } }) { IsBackground = true }.Start();
-			return endpoint;
-		}
-		static int loggedUnits;
 
 		/// <summary>Writes the control window's settings, with receiver 1 tuned to the given frequency, as a preset file.</summary>
 		static string PresetFile(RC600A w, string name, string ext, double freq)

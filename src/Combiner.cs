@@ -1133,6 +1133,7 @@ namespace RC600A
 			{
 				Demod.DDCFreqUpdateEvent -= new Demodulation.DDCFreqUpdateEventHandler(Demod_DDCFreqUpdateEvent);
 				this.Creater.myChassisSocket.Command -= new CommandEventHandler(myChassisSocket_Command);
+				this.Creater.CmdOutput.Slaving -= new SlavingEventHandler(CmdOutput_Slaving);
 				Demod.DemodFormat -= new DemodEventHandler(Demod_DemodFormat);
 				AGC.AGCSettings -= new StringEventHandler(AGC_AGCSettings);
 				AGC.DisposeIt();
@@ -2429,12 +2430,19 @@ namespace RC600A
 		}
 
 		/// <summary>
-		/// Only channels 1 and 2 set text. Other values show the label with its previous text.
+		/// Shows or hides the slave markers and hooks this combiner to the commands of the
+		/// combiner it follows. Only channels 1 and 2 set text. Other values show the label with
+		/// its previous text; intChan must be a combiner that exists when boolSlaved is true.
 		/// </summary>
 		public void SlaveMode(bool boolSlaved, int intChan)
 		{
+			// The master's commands reach this combiner through the output timer's Slaving event.
+			Creater.CmdOutput.Slaving -= new SlavingEventHandler(CmdOutput_Slaving);
 			if (boolSlaved)
 			{
+				Combiner cmbrMaster = Creater.Cmbr[intChan - 1];
+				SlaveAddress = new string[4] { cmbrMaster.CardAddress[0], cmbrMaster.CardAddress[1], cmbrMaster.CardAddress[2], cmbrMaster.CardAddress[3] };
+				Creater.CmdOutput.Slaving += new SlavingEventHandler(CmdOutput_Slaving);
 				this.lblSlave.Visible = true;
 				this.lblSlavedTo.Visible = true;
 				switch(intChan)

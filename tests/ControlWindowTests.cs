@@ -40,8 +40,9 @@ namespace RC600A.Tests
 		[Fact]
 		public void J16_PresetsAreSavedToFilesAndLoadedIntoTheUnit()
 		{
+			// Sub-system presets are offered for a unit with channel 4.
 			Process u;
-			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u));
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, fourChannels: true));
 			RC600A w = null;
 			try
 			{
@@ -152,6 +153,31 @@ namespace RC600A.Tests
 				Harness.Pump(5000);
 				Assert.Equal(2300, slave.Value);
 				Assert.Equal(2300, w.Rcvr[1].CurrentNumUpDnRF);
+			}
+			finally { Shut(main, w, u); }
+		}
+
+		[Fact]
+		public void J22_SlavedCombinerRepeatsItsMastersCommandsUntilReleased()
+		{
+			List<string> received = new List<string>();
+			Process u;
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, received: received, fourChannels: true));
+			RC600A w = null;
+			try
+			{
+				w = OpenControl(Harness.Chassis(main)[0]);
+				ComboBox ifbw = Harness.Field<ComboBox>(w.Cmbr[0], "cboIFBW");
+
+				Harness.Click(w, "Cmb2_Cmbr1");
+				ifbw.SelectedIndex = 3;
+				Assert.True(Harness.Until(() => Has(received, "[0109CIFB03") && Has(received, "[0209CIFB03")), "combiner 2 follows");
+
+				Harness.Click(w, "Cmb2_None");
+				ifbw.SelectedIndex = 2;
+				Assert.True(Harness.Until(() => Has(received, "[0109CIFB02")), "combiner 1 set");
+				Harness.Pump(2000);
+				Assert.False(Has(received, "[0209CIFB02"), "released combiner 2 left alone");
 			}
 			finally { Shut(main, w, u); }
 		}

@@ -38,14 +38,14 @@ namespace RC600A.Tests
 		/// Starts a stand-in unit and returns its "IP:PORT" line for a receiver list; the text
 		/// commands it prints as it receives them ("[AAAACCCCdata]") go to the given list.
 		/// </summary>
-		public static string StartUnit(out Process unit, string name = null, List<string> received = null)
+		public static string StartUnit(out Process unit, string name = null, List<string> received = null, bool fourChannels = false)
 		{
 			string endpoint = "127.0." + range + "." + (nextHost++) + ":" + (nextPort++);
-			unit = UnitAt(endpoint, name, received);
+			unit = UnitAt((fourChannels ? "-4 " : "") + endpoint, name, received);
 			return endpoint;
 		}
 
-		/// <summary>Starts a stand-in unit at a given endpoint, e.g. one that was down when the list loaded.</summary>
+		/// <summary>Starts a stand-in unit at a given endpoint ("-4 " first: a four-channel unit), e.g. one that was down when the list loaded.</summary>
 		public static Process UnitAt(string endpoint, string name = null, List<string> received = null)
 		{
 			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Unit.exe");
@@ -107,9 +107,11 @@ namespace RC600A.Tests
 			throw new MissingFieldException(o.GetType().Name, name);
 		}
 
-		/// <summary>Clicks a menu item that is a field of the window, as a user would.</summary>
+		/// <summary>Clicks a menu item that is a field of the window, as a user would: only one that is enabled and shown, in menus that are.</summary>
 		public static void Click(object window, string menuItem)
 		{
+			for (MenuItem m = Field<MenuItem>(window, menuItem); m != null; m = m.Parent as MenuItem)
+				Assert.True(m.Enabled && m.Visible, "menu item " + m.Text + " (for " + menuItem + ") enabled and shown");
 			Field<MenuItem>(window, menuItem).PerformClick();
 			Application.DoEvents();
 		}

@@ -73,8 +73,9 @@ namespace RC600A.Tests
 		[Fact]
 		public void J24_SubSystemOneTouchPresetsAreConfiguredAndApplied()
 		{
+			// Sub-system presets are offered for a unit with channel 4.
 			Process u;
-			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u));
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, fourChannels: true));
 			try
 			{
 				Chassis c = Harness.Chassis(main)[0];
@@ -155,7 +156,8 @@ namespace RC600A.Tests
 			{
 				Chassis c = Harness.Chassis(main)[0];
 				RC600A w = OpenControl(main, c, u);
-				Harness.Click(w, "mnuChangeAddr");
+				// The item stays hidden as the designer has it; the job is reached by its click.
+				Harness.Field<MenuItem>(w, "mnuChangeAddr").PerformClick();
 				Readdress r = Application.OpenForms.OfType<Readdress>().Single(x => x.Creater == w);
 				Assert.True(r.Visible);
 				ComboBox from = Harness.Field<ComboBox>(r, "cboFrom");
@@ -333,7 +335,8 @@ namespace RC600A.Tests
 				Chassis c = Harness.Chassis(main)[0];
 				RC600A w = OpenControl(main, c, u);
 				Assert.False(Harness.Field<MenuItem>(w, "mnuChangeAddr").Visible);
-				Harness.Click(w, "mnuChangeAddr");
+				// The item stays hidden as the designer has it; the job is reached by its click.
+				Harness.Field<MenuItem>(w, "mnuChangeAddr").PerformClick();
 				Readdress r = Application.OpenForms.OfType<Readdress>().Single(x => x.Creater == w);
 				ComboBox from = Harness.Field<ComboBox>(r, "cboFrom"), to = Harness.Field<ComboBox>(r, "cboTo");
 				Button accept = Harness.Field<Button>(r, "btnAccept");

@@ -10,8 +10,10 @@ namespace UnitStandIn
 	/// <summary>
 	/// A fixed chassis of two receivers (RF, demod and AGC card each), a combiner with its demod
 	/// and balance card, a tape card, a three-channel audio sub-carrier card, the 70 MHz demod
-	/// (RC100), an AGC card, a spectral card and an E-band IF card. Each card keeps one value per
-	/// command suffix: a set command Cxxx stores it and a query Rxxx reads it back.
+	/// (RC100), an AGC card, a spectral card and an E-band IF card. A four-channel unit has the
+	/// chassis' second half too: receivers 3 and 4, combiner 2 and their spectral and E-band IF
+	/// cards at upper address 2. Each card keeps one value per command suffix: a set command Cxxx
+	/// stores it and a query Rxxx reads it back.
 	/// </summary>
 	class Cards
 	{
@@ -24,10 +26,13 @@ namespace UnitStandIn
 			"GCZ2 GSS1 IF11 IFB2 IMP2 INL1 LST2 MAT2 MID2 PBD1 QBP1 QMD1 QPM1 RAV1 RCS1 REF1 RFS1 RW81 SDI3 " +
 			"SPK1 STR1 SW11 SW21 TFQ5 TPB1 VAL3 VBW3 VMD1 VPL1 VTF2 VXB1 ZRO3";
 
-		// Receiver channels 1 and 2: demod (IF), RF and AGC card addresses.
-		static readonly string[] IF = { "0101", "0102" };
-		static readonly string[] RF = { "0103", "0104" };
-		static readonly string[] AGC = { "0121", "0122" };
+		// Receiver channels 1 to 4: demod (IF), RF and AGC card addresses; combiners 1 and 2:
+		// combiner and IF card addresses.
+		static readonly string[] IF = { "0101", "0102", "0201", "0202" };
+		static readonly string[] RF = { "0103", "0104", "0203", "0204" };
+		static readonly string[] AGC = { "0121", "0122", "0221", "0222" };
+		static readonly string[] CMB = { "0105", "0205" };
+		static readonly string[] CIF = { "0109", "0209" };
 
 		public readonly UserTypes.CardInfoType[] Config;
 		public readonly bool[] SdiConfig = { true, true, false, false, false, false };
@@ -37,28 +42,38 @@ namespace UnitStandIn
 		readonly Dictionary<string, int> width = new Dictionary<string, int>();
 		readonly Dictionary<string, string> values = new Dictionary<string, string>();
 		readonly Random rnd = new Random();
-		readonly double[] level = { -52, -58 };
+		readonly double[] level = { -52, -58, -55, -61 };
+		readonly int channels;
 		int statusRound;
 
-		public Cards()
+		public Cards(int channels)
 		{
-			// Ends with a null entry: the client scans the list up to the first null.
-			Config = new UserTypes.CardInfoType[] {
+			this.channels = channels;
+			List<UserTypes.CardInfoType> config = new List<UserTypes.CardInfoType> {
 				Card(1, 3, "T60325", "V1.28"), Card(1, 4, "T60325", "V2.10"),
 				Card(1, 1, "R616NE", "V1.28"), Card(1, 2, "R616SF", "V1.28"),
 				Card(1, 21, "T603S0", "V1.28"), Card(1, 22, "T603S0", "V1.28"),
 				Card(1, 5, "DvCmbPrPtD", "V1.28"), Card(1, 9, "R616SF", "V1.28"), Card(1, 51, "BAL603", "V1.10"),
 				Card(1, 10, "IT603", "V1.10"), Card(1, 41, "VP603", "V1.10"),
 				Card(1, 73, "RC100D", "V1.10"), Card(1, 50, "AGC600", "V1.10"),
-				Card(1, 90, "SPEC600", "V1.10"), Card(1, 82, "T602ECIF0", "V1.10"),
-				null };
+				Card(1, 90, "SPEC600", "V1.10"), Card(1, 82, "T602ECIF0", "V1.10") };
+			if (channels == 4)
+				config.AddRange(new[] {
+					Card(2, 3, "T60325", "V1.28"), Card(2, 4, "T60325", "V2.10"),
+					Card(2, 1, "R616NE", "V1.28"), Card(2, 2, "R616SF", "V1.28"),
+					Card(2, 21, "T603S0", "V1.28"), Card(2, 22, "T603S0", "V1.28"),
+					Card(2, 5, "DvCmbPrPtD", "V1.28"), Card(2, 9, "R616SF", "V1.28"), Card(2, 51, "BAL603", "V1.10"),
+					Card(2, 90, "SPEC600", "V1.10"), Card(2, 82, "T602ECIF0", "V1.10") });
+			// Ends with a null entry: the client scans the list up to the first null.
+			config.Add(null);
+			Config = config.ToArray();
 			foreach (string w in Widths.Split(' '))
 				width[w.Substring(0, 3)] = w[3] - '0';
 			for (int i = 0; i < StressTable.Length; i++)
 				StressTable[i] = 3000 - 100 * i;
 			for (int i = 0; i < StaticAttenAGC.Length; i++)
 				StaticAttenAGC[i] = 2.50M;
-			for (int c = 0; c < 2; c++)
+			for (int c = 0; c < channels; c++)
 			{
 				values[RF[c] + ":MRFL"] = "1";
 				values[RF[c] + ":MAFL"] = "1";
@@ -68,9 +83,12 @@ namespace UnitStandIn
 				values[AGC[c] + ":GCF"] = "OF";
 				values[AGC[c] + ":MRSI"] = "83145";
 			}
-			values["0105:MAFL"] = "10";
-			values["0109:LCK"] = "11";
-			values["0109:MOD"] = "0";
+			for (int m = 0; m < channels / 2; m++)
+			{
+				values[CMB[m] + ":MAFL"] = "10";
+				values[CIF[m] + ":LCK"] = "11";
+				values[CIF[m] + ":MOD"] = "0";
+			}
 		}
 
 		/// <summary>
@@ -80,16 +98,19 @@ namespace UnitStandIn
 		{
 			lock (values)
 			{
-				for (int c = 0; c < 2; c++)
+				for (int c = 0; c < channels; c++)
 				{
 					values[RF[c] + ":FDC"] = s.GetRcvrSetting(c).InputFreq.ToString("0.0", CultureInfo.InvariantCulture);
 					values[IF[c] + ":IFB"] = s.GetRcvrSetting(c).IFBW.ToString("00");
 					values[IF[c] + ":VBW"] = s.GetRcvrSetting(c).VideoBW0.ToString("00");
 					values[RF[c] + ":AMF"] = ((int)s.GetRcvrSetting(c).AMFilterFreq).ToString("000000");
 				}
-				values["0109:IFB"] = s.GetCmbrSetting(0).IFBW.ToString("00");
-				values["0109:VBW"] = s.GetCmbrSetting(0).VideoBW0.ToString("00");
-				values["0105:AMF"] = ((int)s.GetCmbrSetting(0).AMFilterFreq).ToString("000000");
+				for (int m = 0; m < channels / 2; m++)
+				{
+					values[CIF[m] + ":IFB"] = s.GetCmbrSetting(m).IFBW.ToString("00");
+					values[CIF[m] + ":VBW"] = s.GetCmbrSetting(m).VideoBW0.ToString("00");
+					values[CMB[m] + ":AMF"] = ((int)s.GetCmbrSetting(m).AMFilterFreq).ToString("000000");
+				}
 			}
 		}
 
@@ -179,7 +200,7 @@ namespace UnitStandIn
 			bool settings = statusRound++ % 10 == 0;
 			lock (values)
 			{
-				for (int c = 0; c < 2; c++)
+				for (int c = 0; c < channels; c++)
 				{
 					level[c] = Math.Max(-90, Math.Min(-20, level[c] + (rnd.NextDouble() - 0.5)));
 					int raw = (int)Math.Round((level[c] + 145) * 8.3);
@@ -198,16 +219,19 @@ namespace UnitStandIn
 					status.Add(Frame(AGC[c], "CGCZ", values[AGC[c] + ":GCZ"]));
 					status.Add(Frame(AGC[c], "CGCF", values[AGC[c] + ":GCF"]));
 				}
-				status.Add(Frame("0105", "MAFL", values["0105:MAFL"]));
-				status.Add(Frame("0109", "RLCK", values["0109:LCK"]));
-				if (settings)
+				for (int m = 0; m < channels / 2; m++)
 				{
-					status.Add(Frame("0109", "RIFB", values["0109:IFB"]));
-					status.Add(Frame("0109", "RVBW", values["0109:VBW"]));
+					status.Add(Frame(CMB[m], "MAFL", values[CMB[m] + ":MAFL"]));
+					status.Add(Frame(CIF[m], "RLCK", values[CIF[m] + ":LCK"]));
+					if (settings)
+					{
+						status.Add(Frame(CIF[m], "RIFB", values[CIF[m] + ":IFB"]));
+						status.Add(Frame(CIF[m], "RVBW", values[CIF[m] + ":VBW"]));
+					}
+					status.Add(Frame(CIF[m], "RMOD", values[CIF[m] + ":MOD"]));
+					for (char trace = '0'; trace <= '2'; trace++)
+						status.Add(Frame("0" + (m + 1) + "90", "RFFT", Trace(trace.ToString())));
 				}
-				status.Add(Frame("0109", "RMOD", values["0109:MOD"]));
-				for (char trace = '0'; trace <= '2'; trace++)
-					status.Add(Frame("0190", "RFFT", Trace(trace.ToString())));
 			}
 			return status;
 		}

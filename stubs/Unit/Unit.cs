@@ -23,14 +23,15 @@ namespace UnitStandIn
 	}
 
 	/// <summary>
-	/// Usage: Unit.exe [address:]port [system name]. Listens on the loopback address unless an
-	/// address is given. Frames are [code][Int32 total length][BinaryFormatter objects][code].
+	/// Usage: Unit.exe [-4] [address:]port [system name]. Listens on the loopback address unless an
+	/// address is given; with -4 it is a four-channel unit (channels 3 and 4 and combiner 2 too).
+	/// Frames are [code][Int32 total length][BinaryFormatter objects][code].
 	/// </summary>
 	static class Unit
 	{
 		static readonly List<Peer> peers = new List<Peer>();
 		static readonly List<Peer> pending = new List<Peer>();
-		static readonly Cards cards = new Cards();
+		static Cards cards;
 		static string unitAddress;
 		static Timer statusTimer;
 
@@ -51,18 +52,20 @@ namespace UnitStandIn
 
 		static void Main(string[] args)
 		{
-			if (args.Length < 1)
+			int first = args.Length > 0 && args[0] == "-4" ? 1 : 0;
+			if (args.Length < first + 1)
 			{
-				Console.WriteLine("usage: Unit.exe [address:]port [system name]");
+				Console.WriteLine("usage: Unit.exe [-4] [address:]port [system name]");
 				return;
 			}
-			string[] ep = args[0].Split(':');
+			cards = new Cards(first == 1 ? 4 : 2);
+			string[] ep = args[first].Split(':');
 			IPAddress address = ep.Length == 2 ? IPAddress.Parse(ep[0]) : IPAddress.Loopback;
 			int port = int.Parse(ep[ep.Length - 1]);
 			unitAddress = address.ToString();
 			cards.Apply(sysSett);
 			// The client orders its windows by the first two digits of the system name.
-			names.SysName = args.Length > 1 ? args[1] : (port % 100).ToString("00") + " Stand-in Unit " + port;
+			names.SysName = args.Length > first + 1 ? args[first + 1] : (port % 100).ToString("00") + " Stand-in Unit " + port;
 			// The stand-in holds no calibration password until a client sets one.
 			names.CalPassword = "";
 

@@ -442,6 +442,7 @@ namespace RC600A
             this.cboAFC_LoopStress_ChanSelect.Name = "cboAFC_LoopStress_ChanSelect";
             this.cboAFC_LoopStress_ChanSelect.Size = new System.Drawing.Size(96, 21);
             this.cboAFC_LoopStress_ChanSelect.TabIndex = 7;
+            this.cboAFC_LoopStress_ChanSelect.SelectedIndexChanged += new System.EventHandler(this.cboAFC_LoopStress_ChanSelect_SelectedIndexChanged);
             //
             // lblRawAFC
             //
@@ -505,6 +506,7 @@ namespace RC600A
             this.btnUpperLimit.Size = new System.Drawing.Size(144, 48);
             this.btnUpperLimit.TabIndex = 1;
             this.btnUpperLimit.Text = "Upper Limit";
+            this.btnUpperLimit.Click += new System.EventHandler(this.btnUpperLimit_Click);
             //
             // btnLowerLimit
             //
@@ -514,6 +516,7 @@ namespace RC600A
             this.btnLowerLimit.Size = new System.Drawing.Size(144, 48);
             this.btnLowerLimit.TabIndex = 0;
             this.btnLowerLimit.Text = "Lower Limit";
+            this.btnLowerLimit.Click += new System.EventHandler(this.btnLowerLimit_Click);
             //
             // tabCmbr_Cal
             //
@@ -564,6 +567,7 @@ namespace RC600A
             this.cboCmbr_Cal_ChanSelect.Name = "cboCmbr_Cal_ChanSelect";
             this.cboCmbr_Cal_ChanSelect.Size = new System.Drawing.Size(96, 21);
             this.cboCmbr_Cal_ChanSelect.TabIndex = 6;
+            this.cboCmbr_Cal_ChanSelect.SelectedIndexChanged += new System.EventHandler(this.cboCmbr_Cal_ChanSelect_SelectedIndexChanged);
             //
             // groupBox70
             //
@@ -794,6 +798,7 @@ namespace RC600A
             this.btnAGCBalance.Size = new System.Drawing.Size(128, 40);
             this.btnAGCBalance.TabIndex = 0;
             this.btnAGCBalance.Text = "OFF";
+            this.btnAGCBalance.Click += new System.EventHandler(this.btnAGCBalance_Click);
             //
             // groupBox74
             //
@@ -819,6 +824,8 @@ namespace RC600A
             this.sldrOffset.SmallChange = 1;
             this.sldrOffset.TabIndex = 0;
             this.sldrOffset.TickFrequency = 1000;
+            this.sldrOffset.KeyUp += new System.Windows.Forms.KeyEventHandler(this.sldrOffset_KeyUp);
+            this.sldrOffset.MouseUp += new System.Windows.Forms.MouseEventHandler(this.sldrOffset_MouseUp);
             //
             // groupBox75
             //
@@ -841,6 +848,7 @@ namespace RC600A
             this.cboDelta.Name = "cboDelta";
             this.cboDelta.Size = new System.Drawing.Size(96, 21);
             this.cboDelta.TabIndex = 0;
+            this.cboDelta.SelectedIndexChanged += new System.EventHandler(this.cboDelta_SelectedIndexChanged);
             //
             // tabCMMCardCal
             //
@@ -889,6 +897,7 @@ namespace RC600A
             this.cboCMMCardCal_ChanSelect.Name = "cboCMMCardCal_ChanSelect";
             this.cboCMMCardCal_ChanSelect.Size = new System.Drawing.Size(96, 21);
             this.cboCMMCardCal_ChanSelect.TabIndex = 4;
+            this.cboCMMCardCal_ChanSelect.SelectedIndexChanged += new System.EventHandler(this.cboCMMCardCal_ChanSelect_SelectedIndexChanged);
             //
             // btnZeroAdjust
             //
@@ -898,6 +907,7 @@ namespace RC600A
             this.btnZeroAdjust.Size = new System.Drawing.Size(192, 48);
             this.btnZeroAdjust.TabIndex = 3;
             this.btnZeroAdjust.Text = "Zero Offset Adjust OFF";
+            this.btnZeroAdjust.Click += new System.EventHandler(this.btnZeroAdjust_Click);
             //
             // groupBox76
             //
@@ -934,6 +944,7 @@ namespace RC600A
             this.btnSetFO.Size = new System.Drawing.Size(120, 36);
             this.btnSetFO.TabIndex = 4;
             this.btnSetFO.Text = "Set";
+            this.btnSetFO.Click += new System.EventHandler(this.btnSetFO_Click);
             //
             // lblFOVolts
             //
@@ -1016,6 +1027,7 @@ namespace RC600A
             this.btnSetFMVid.Size = new System.Drawing.Size(120, 36);
             this.btnSetFMVid.TabIndex = 4;
             this.btnSetFMVid.Text = "Set";
+            this.btnSetFMVid.Click += new System.EventHandler(this.btnSetFMVid_Click);
             //
             // lblFMVidVolt
             //
@@ -1098,6 +1110,7 @@ namespace RC600A
             this.btnSetFMDev.Size = new System.Drawing.Size(120, 36);
             this.btnSetFMDev.TabIndex = 4;
             this.btnSetFMDev.Text = "Set";
+            this.btnSetFMDev.Click += new System.EventHandler(this.btnSetFMDev_Click);
             //
             // lblFMDevVolt
             //
@@ -2101,6 +2114,7 @@ namespace RC600A
             this.cboRSSI_Ref_ChanSelect.Name = "cboRSSI_Ref_ChanSelect";
             this.cboRSSI_Ref_ChanSelect.Size = new System.Drawing.Size(96, 21);
             this.cboRSSI_Ref_ChanSelect.TabIndex = 4;
+            this.cboRSSI_Ref_ChanSelect.SelectedIndexChanged += new System.EventHandler(this.cboRSSI_Ref_ChanSelect_SelectedIndexChanged);
             //
             // btn60
             //
@@ -2111,6 +2125,7 @@ namespace RC600A
             this.btn60.TabIndex = 3;
             this.btn60.Text = "-60 dBm";
             this.btn60.Click += new System.EventHandler(this.btn60_Click);
+            this.btn60.BackColorChanged += new System.EventHandler(this.btnRSSI_Ref_BackColorChanged);
             //
             // btn70
             //
@@ -2121,6 +2136,7 @@ namespace RC600A
             this.btn70.TabIndex = 2;
             this.btn70.Text = "-70 dBm";
             this.btn70.Click += new System.EventHandler(this.btn70_Click);
+            this.btn70.BackColorChanged += new System.EventHandler(this.btnRSSI_Ref_BackColorChanged);
             //
             // lblRawRSSI
             //

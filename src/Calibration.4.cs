@@ -18,6 +18,8 @@ namespace RC600A
         private Commands CmdsOut_Chan2;
         private Commands CmdsOut_Chan3;
         private Commands CmdsOut_Chan4;
+        private Commands CmdsOut_Cmbr1;
+        private Commands CmdsOut_Cmbr2;
         private bool boolBalance = false;
         private bool boolBtn60 = false;
         private bool boolBtn70 = false;
@@ -108,8 +110,42 @@ namespace RC600A
         /// </summary>
         public void CombEnabled(int intCmbr)
         {
+            // Built as the combiner window builds its own: these combiners balance on the combiner
+            // card itself, the others on their balance board.
+            Combiner Cmbr = Creater.Cmbr[intCmbr];
+            bool bBalanceBrd = !(Cmbr.strName.Contains("PCDC603") || Cmbr.strName.Contains("DvCmbPrPtD")
+                || ((Cmbr.strName == "PCDC602") && (Convert.ToDecimal(Cmbr.strVersion.Substring(1, 4)) >= 1.30M)));
+            if (intCmbr == 0)
+                CmdsOut_Cmbr1 = new Commands(Creater, "0105", "0109", bBalanceBrd);
+            else
+                CmdsOut_Cmbr2 = new Commands(Creater, "0205", "0209", bBalanceBrd);
             cboCmbr_Cal_ChanSelect.Items.Add("Combiner " + (intCmbr + 1).ToString());
             cboCMMCardCal_ChanSelect.Items.Add("Combiner " + (intCmbr + 1).ToString());
+        }
+
+        /// <summary>
+        /// The commands for the channel or combiner chosen in a selector; null while none is chosen.
+        /// </summary>
+        private Commands CmdsOutOf(ComboBox cbo)
+        {
+            if (cbo.SelectedItem == null) return null;
+
+            switch (cbo.SelectedItem.ToString())
+            {
+                case "Channel 1":
+                    return CmdsOut_Chan1;
+                case "Channel 2":
+                    return CmdsOut_Chan2;
+                case "Channel 3":
+                    return CmdsOut_Chan3;
+                case "Channel 4":
+                    return CmdsOut_Chan4;
+                case "Combiner 1":
+                    return CmdsOut_Cmbr1;
+                case "Combiner 2":
+                    return CmdsOut_Cmbr2;
+            }
+            return null;
         }
 
         public void ClearChans()
@@ -6077,6 +6113,225 @@ namespace RC600A
                 case "Channel 4":
                     CmdsOut_Chan4.RSSI(); break;
             }
+        }
+
+        /// <summary>
+        /// Asks the chosen channel's AGC card for its RSSI; the reply shows in the raw box.
+        /// </summary>
+        private void cboRSSI_Ref_ChanSelect_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboRSSI_Ref_ChanSelect);
+            if (CmdsOut == null) return;
+
+            CmdsOut.RSSI();
+        }
+
+        /// <summary>
+        /// myChassisSocket_Command turns a button green as it takes its reading. Once both are
+        /// green, the reference (raw counts a dB, in tenths) and the base that the -60 and -70 dBm
+        /// readings give are stored on the chosen channel's AGC card, so that raw / reference -
+        /// base is the level in dBm. A -60 dBm reading not above the -70 dBm one gives none.
+        /// </summary>
+        private void btnRSSI_Ref_BackColorChanged(object sender, System.EventArgs e)
+        {
+            int intRef = intRaw60dB - intRaw70dB;
+            Commands CmdsOut = CmdsOutOf(cboRSSI_Ref_ChanSelect);
+            if ((btn60.BackColor != Color.LawnGreen) || (btn70.BackColor != Color.LawnGreen) || (intRef <= 0) || (CmdsOut == null)) return;
+
+            CmdsOut.CRSI(intRef, (int)Math.Round(intRaw60dB * 10.0 / intRef) + 60);
+        }
+
+        #endregion
+        #region AFC Loop Stress
+
+        /// <summary>
+        /// Asks the chosen channel's RF card for its raw AFC reading (RLST).
+        /// </summary>
+        private void cboAFC_LoopStress_ChanSelect_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboAFC_LoopStress_ChanSelect);
+            if (CmdsOut == null) return;
+
+            CmdsOut.RLST();
+        }
+
+        /// <summary>
+        /// Sets the upper ("U") or lower ("L") AFC limit on the chosen channel's RF card; the CLST
+        /// confirmation turns the button green.
+        /// </summary>
+        private void btnUpperLimit_Click(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboAFC_LoopStress_ChanSelect);
+            if (CmdsOut == null) return;
+
+            btnUpperLimit.BackColor = SystemColors.Control;
+            CmdsOut.CLST("U0");
+        }
+
+        private void btnLowerLimit_Click(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboAFC_LoopStress_ChanSelect);
+            if (CmdsOut == null) return;
+
+            btnLowerLimit.BackColor = SystemColors.Control;
+            CmdsOut.CLST("L0");
+        }
+
+        #endregion
+        #region Combiner Calibration
+
+        /// <summary>
+        /// Asks the chosen combiner for its RSSI, raw and balance voltages, DAC offset and delta
+        /// attenuator step.
+        /// </summary>
+        private void cboCmbr_Cal_ChanSelect_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboCmbr_Cal_ChanSelect);
+            if (CmdsOut == null) return;
+
+            CmdsOut.RSSI(true);
+            CmdsOut.RADC(true);
+            CmdsOut.RADC(false);
+            CmdsOut.RCOM();
+            CmdsOut.RDLT();
+        }
+
+        private void btnAGCBalance_Click(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboCmbr_Cal_ChanSelect);
+            if (CmdsOut == null) return;
+
+            if (boolBalance)
+            {
+                CmdsOut.CBAL("OF");
+            }
+            else
+            {
+                CmdsOut.CBAL("ON");
+            }
+        }
+
+        /// <summary>
+        /// Sets the DAC offset with CCOM as the combiner window builds it: the combiner's output
+        /// mode, the offset in four digits and the count of the offset's significant digits.
+        /// </summary>
+        private void sldrOffset_KeyUp(object sender, KeyEventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboCmbr_Cal_ChanSelect);
+            if (CmdsOut == null) return;
+
+            int intCmbr = (cboCmbr_Cal_ChanSelect.SelectedItem.ToString() == "Combiner 2") ? 1 : 0;
+            CmdsOut.CCOM(Creater.Cmbr[intCmbr].Presets.OutputMode.ToString() + sldrOffset.Value.ToString("0000") + sldrOffset.Value.ToString().Length.ToString());
+        }
+
+        private void sldrOffset_MouseUp(object sender, MouseEventArgs e)
+        {
+            sldrOffset_KeyUp(sender, null);
+        }
+
+        /// <summary>
+        /// Sets the delta attenuator step, one-based as RDLT reports it.
+        /// </summary>
+        private void cboDelta_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboCmbr_Cal_ChanSelect);
+            if ((CmdsOut == null) || (cboDelta.SelectedItem == null)) return;
+
+            CmdsOut.CDLT((cboDelta.SelectedIndex + 1).ToString());
+        }
+
+        #endregion
+        #region CMM Card Calibration
+
+        /// <summary>
+        /// The CMM card's number for the chosen unit: '1' to '4' for channels, '5' and '6' for
+        /// combiners.
+        /// </summary>
+        private char CMMChan()
+        {
+            string strUnit = cboCMMCardCal_ChanSelect.SelectedItem.ToString();
+            return (char)(strUnit[strUnit.Length - 1] + (strUnit.StartsWith("Combiner") ? 4 : 0));
+        }
+
+        /// <summary>
+        /// Asks the CMM card for the chosen unit's readings: frequency offset volts and offset
+        /// (channels only), video volts and calibration volts, deviation volts and frequency.
+        /// </summary>
+        private void cboCMMCardCal_ChanSelect_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboCMMCardCal_ChanSelect);
+            if (CmdsOut == null) return;
+
+            char charChan = CMMChan();
+            switch (charChan)
+            {
+                case '1':
+                    CmdsOut.RFO1(); CmdsOut.RVP1(); CmdsOut.RDP1(); break;
+                case '2':
+                    CmdsOut.RFO2(); CmdsOut.RVP2(); CmdsOut.RDP2(); break;
+                case '3':
+                    CmdsOut.RFO3(); CmdsOut.RVP3(); CmdsOut.RDP3(); break;
+                case '4':
+                    CmdsOut.RFO4(); CmdsOut.RVP4(); CmdsOut.RDP4(); break;
+                case '5':
+                    CmdsOut.RVC1(); CmdsOut.RDC1(); break;
+                case '6':
+                    CmdsOut.RVC2(); CmdsOut.RDC2(); break;
+            }
+            if (charChan <= '4')
+            {
+                CmdsOut.RFQO(charChan);
+            }
+            CmdsOut.RVPP(charChan);
+            CmdsOut.RFMD(charChan);
+        }
+
+        /// <summary>
+        /// Calibration type '0' switches zero offset adjust for the chosen unit: "01" on, "00"
+        /// off. The CVAL confirmation shows the state (red while on).
+        /// </summary>
+        private void btnZeroAdjust_Click(object sender, System.EventArgs e)
+        {
+            Commands CmdsOut = CmdsOutOf(cboCMMCardCal_ChanSelect);
+            if (CmdsOut == null) return;
+
+            if (btnZeroAdjust.BackColor == Color.Red)
+            {
+                CmdsOut.CVAL('0', "00", CMMChan());
+            }
+            else
+            {
+                CmdsOut.CVAL('0', "01", CMMChan());
+            }
+        }
+
+        /// <summary>
+        /// Sets the entry chosen in a calibration list (its index, two digits) for the chosen unit:
+        /// type '1' video, '2' frequency offset, '3' deviation. The CVAL confirmation turns the
+        /// button green and steps the list to its next entry.
+        /// </summary>
+        private void SetCMMCal(char charCalType, ComboBox cbo, Button btn)
+        {
+            Commands CmdsOut = CmdsOutOf(cboCMMCardCal_ChanSelect);
+            if ((CmdsOut == null) || (cbo.SelectedItem == null)) return;
+
+            btn.BackColor = SystemColors.Control;
+            CmdsOut.CVAL(charCalType, cbo.SelectedIndex.ToString("00"), CMMChan());
+        }
+
+        private void btnSetFO_Click(object sender, System.EventArgs e)
+        {
+            SetCMMCal('2', cboFO, btnSetFO);
+        }
+
+        private void btnSetFMVid_Click(object sender, System.EventArgs e)
+        {
+            SetCMMCal('1', cboFMVidVolt, btnSetFMVid);
+        }
+
+        private void btnSetFMDev_Click(object sender, System.EventArgs e)
+        {
+            SetCMMCal('3', cboFMDevFreq, btnSetFMDev);
         }
 
         #endregion

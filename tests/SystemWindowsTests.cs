@@ -146,6 +146,53 @@ namespace RC600A.Tests
 		}
 
 		[Fact]
+		public void J25_CalibrationTabsAskTheCardsSetThemAndShowTheirAnswers()
+		{
+			List<string> received;
+			Process u;
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, received: received = new List<string>()));
+			try
+			{
+				Chassis c = Harness.Chassis(main)[0];
+				RC600A w = OpenControl(main, c, u);
+				Harness.Click(w, "Calibration");
+				w.WarningWindow.Hide();
+				w.CalibrationWindow.Show();
+				Calibration cal = w.CalibrationWindow;
+				TabControl tabs = Harness.Field<TabControl>(cal, "tabCalibration");
+
+				tabs.SelectedTab = Harness.Field<TabPage>(cal, "tabAFC_LoopStress");
+				Harness.Field<ComboBox>(cal, "cboAFC_LoopStress_ChanSelect").SelectedItem = "Channel 2";
+				Harness.Field<Button>(cal, "btnUpperLimit").PerformClick();
+				Assert.True(Harness.Until(() => Saw(received, "[0104RLST") && Harness.Field<Button>(cal, "btnUpperLimit").BackColor == System.Drawing.Color.LawnGreen), "AFC read, upper limit set");
+
+				tabs.SelectedTab = Harness.Field<TabPage>(cal, "tabCmbr_Cal");
+				Harness.Field<ComboBox>(cal, "cboCmbr_Cal_ChanSelect").SelectedItem = "Combiner 1";
+				Harness.Field<Button>(cal, "btnAGCBalance").PerformClick();
+				Assert.True(Harness.Until(() => Harness.Field<TextBox>(cal, "txtRSSI_CH2").Text.EndsWith(" dBm") && Saw(received, "[0105RADC") && Saw(received, "[0105RCOM") && Saw(received, "[0105RDLT")), "combiner read");
+				Assert.True(Harness.Until(() => Harness.Field<Button>(cal, "btnAGCBalance").Text == "ON"), "balance switched on");
+
+				tabs.SelectedTab = Harness.Field<TabPage>(cal, "tabCMMCardCal");
+				Harness.Field<ComboBox>(cal, "cboCMMCardCal_ChanSelect").SelectedItem = "Channel 2";
+				Harness.Field<Button>(cal, "btnZeroAdjust").PerformClick();
+				Assert.True(Harness.Until(() => Harness.Field<TextBox>(cal, "txtFMDevFreq").Text.EndsWith(" MHz") && Harness.Field<TextBox>(cal, "txtFOCal").Text.EndsWith(" KHz")
+					&& Saw(received, "[0131RFO2") && Saw(received, "[0131RVP2") && Saw(received, "[0131RDP2") && Saw(received, "[0131RVPP2")), "CMM card read for channel 2");
+				Assert.True(Harness.Until(() => Harness.Field<Button>(cal, "btnZeroAdjust").Text == "Zero Offset Adjust ON"), "zero offset adjust on");
+
+				// The stand-in's channel 1 reads some dB above channel 2: -60 dBm taken on one, -70 on the other.
+				tabs.SelectedTab = Harness.Field<TabPage>(cal, "tabRSSI_Ref");
+				ComboBox chan = Harness.Field<ComboBox>(cal, "cboRSSI_Ref_ChanSelect");
+				chan.SelectedItem = "Channel 1";
+				Harness.Field<Button>(cal, "btn60").PerformClick();
+				Assert.True(Harness.Until(() => Harness.Field<Button>(cal, "btn60").BackColor == System.Drawing.Color.LawnGreen), "-60 dBm reading taken");
+				chan.SelectedItem = "Channel 2";
+				Harness.Field<Button>(cal, "btn70").PerformClick();
+				Assert.True(Harness.Until(() => Saw(received, "[0122CRSI")), "reference stored on channel 2");
+			}
+			finally { Shut(main, u); }
+		}
+
+		[Fact]
 		public void J26_ChangeCardAddressSendsTheNewAddressToTheCard()
 		{
 			List<string> received;

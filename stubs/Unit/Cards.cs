@@ -153,6 +153,22 @@ namespace UnitStandIn
 				}
 				else if (cmd == "MLST" && data.Length >= 2)
 					replies.Add(Frame(addr, cmd, data.Substring(0, 2) + StressTable[Math.Min(30, Convert.ToInt32(data.Substring(0, 2), 16) / 2)].ToString("0000")));
+				else if (cmd == "RSSI" && Array.IndexOf(AGC, addr) >= 0)
+					// An AGC card reads its channel's level as in its status.
+					replies.Add(Frame(addr, cmd, "0" + ((int)Math.Round((level[Array.IndexOf(AGC, addr)] + 145) * 8.3)).ToString("0000") + "0"));
+				else if (cmd == "RSSI" && addr.EndsWith("05"))
+				{
+					// A combiner reads the levels of its two channels, in dBm without the sign.
+					int c = (addr[1] - '1') * 2;
+					replies.Add(Frame(addr, cmd, ((int)-level[c]).ToString("000") + ((int)-level[c + 1]).ToString("000")));
+				}
+				else if ((cmd == "CLST" || (cmd == "CVAL" && addr == "0131")) && data.Length >= 4)
+				{
+					// AFC limits and points, and the CMM card's calibration values (type, entry, unit),
+					// are confirmed under the set command's name.
+					values[key + data[0] + data[3]] = data;
+					replies.Add(Frame(addr, cmd, values[key + data[0] + data[3]]));
+				}
 				else if (cmd[0] == 'C')
 				{
 					string value = Significant(suffix, data);

@@ -180,7 +180,7 @@ namespace RC600A.Tests
 					&& Saw(received, "[0131RFO2") && Saw(received, "[0131RVP2") && Saw(received, "[0131RDP2") && Saw(received, "[0131RVPP2")), "CMM card read for channel 2");
 				Assert.True(Harness.Until(() => Harness.Field<Button>(cal, "btnZeroAdjust").Text == "Zero Offset Adjust ON"), "zero offset adjust on");
 
-				// The stand-in's channel 1 reads some dB above channel 2: -60 dBm taken on one, -70 on the other.
+				// The stand-in's channel 1 reads 6 dB above channel 2: -60 dBm taken on one, -70 on the other.
 				tabs.SelectedTab = Harness.Field<TabPage>(cal, "tabRSSI_Ref");
 				ComboBox chan = Harness.Field<ComboBox>(cal, "cboRSSI_Ref_ChanSelect");
 				chan.SelectedItem = "Channel 1";

@@ -218,8 +218,8 @@ namespace UnitStandIn
 			{
 				for (int c = 0; c < channels; c++)
 				{
-					level[c] = Math.Max(-90, Math.Min(-20, level[c] + (rnd.NextDouble() - 0.5)));
-					int raw = (int)Math.Round((level[c] + 145) * 8.3);
+					// Each channel's input keeps its level; the reading varies by half a dB.
+					int raw = (int)Math.Round((level[c] + rnd.NextDouble() - 0.5 + 145) * 8.3);
 					status.Add(Frame(AGC[c], "RSSI", "0" + raw.ToString("0000") + "0"));
 					status.Add(Frame(IF[c], "RLCK", values[IF[c] + ":LCK"]));
 					status.Add(Frame(RF[c], "MRFL", values[RF[c] + ":MRFL"]));

@@ -176,7 +176,7 @@ namespace UnitStandIn
 					replies.Add(Frame(addr, cmd, data.Substring(0, 2) + StressTable[Math.Min(30, Convert.ToInt32(data.Substring(0, 2), 16) / 2)].ToString("0000")));
 				else if (cmd == "RSSI" && Array.IndexOf(AGC, addr) >= 0)
 					// An AGC card reads its channel's level as in its status.
-					replies.Add(Frame(addr, cmd, "0" + ((int)Math.Round((level[Array.IndexOf(AGC, addr)] + 145) * 8.3)).ToString("0000") + "0"));
+					replies.Add(Frame(addr, cmd, Rssi(Array.IndexOf(AGC, addr))));
 				else if (cmd == "RSSI" && addr.EndsWith("05"))
 				{
 					// A combiner reads the levels of its two channels, in dBm without the sign.
@@ -218,9 +218,7 @@ namespace UnitStandIn
 			{
 				for (int c = 0; c < channels; c++)
 				{
-					// Each channel's input keeps its level; the reading varies by half a dB.
-					int raw = (int)Math.Round((level[c] + rnd.NextDouble() - 0.5 + 145) * 8.3);
-					status.Add(Frame(AGC[c], "RSSI", "0" + raw.ToString("0000") + "0"));
+					status.Add(Frame(AGC[c], "RSSI", Rssi(c)));
 					status.Add(Frame(IF[c], "RLCK", values[IF[c] + ":LCK"]));
 					status.Add(Frame(RF[c], "MRFL", values[RF[c] + ":MRFL"]));
 					if (settings)
@@ -293,6 +291,15 @@ namespace UnitStandIn
 				}
 			}
 			return packets;
+		}
+
+		/// <summary>
+		/// A channel's RSSI reading: its input keeps its level and the reading varies by half a dB.
+		/// </summary>
+		string Rssi(int c)
+		{
+			int raw = (int)Math.Round((level[c] + rnd.NextDouble() - 0.5 + 145) * 8.3);
+			return "0" + raw.ToString("0000") + "0";
 		}
 
 		string Significant(string suffix, string data)

@@ -465,7 +465,7 @@ namespace RC600A
                     // Companion firmware at 2.1 or later supports impedance and select. Older
                     // firmware has those controls hidden, so the user cannot send commands the
                     // card lacks.
-                    if (myExactVer >= 2.1)
+                    if (myExactVer >= 2.1 && CmdsOutChan1 != null)
                     {
                         CmdsOutChan1.RAMI();
                         CmdsOutChan1.RAMS();
@@ -482,7 +482,7 @@ namespace RC600A
                 else if (Creater.SystemCards[i].UpperAddr == 1 && Creater.SystemCards[i].LowerAddr == 22)
                 {
                     myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
-                    if (myExactVer >= 2.1)
+                    if (myExactVer >= 2.1 && CmdsOutChan2 != null)
                     {
                         CmdsOutChan2.RAMI();
                         CmdsOutChan2.RAMS();
@@ -499,7 +499,7 @@ namespace RC600A
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 21)
                 {
                     myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
-                    if (myExactVer >= 2.1)
+                    if (myExactVer >= 2.1 && CmdsOutChan3 != null)
                     {
                         CmdsOutChan3.RAMI();
                         CmdsOutChan3.RAMS();
@@ -516,7 +516,7 @@ namespace RC600A
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 22)
                 {
                     myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
-                    if (myExactVer >= 2.1)
+                    if (myExactVer >= 2.1 && CmdsOutChan4 != null)
                     {
                         CmdsOutChan4.RAMI();
                         CmdsOutChan4.RAMS();
@@ -1026,7 +1026,7 @@ namespace RC600A
             0,
             0,
             0});
-            this.numUpDnCmbr1.Visible = false;
+            this.numUpDnCmbr1.Visible = true;
             this.numUpDnCmbr1.ValueChanged += new System.EventHandler(this.numUpDnCmbr1_ValueChanged);
             // 
             // numUpDnCmbr2
@@ -1055,7 +1055,7 @@ namespace RC600A
             0,
             0,
             0});
-            this.numUpDnCmbr2.Visible = false;
+            this.numUpDnCmbr2.Visible = true;
             this.numUpDnCmbr2.ValueChanged += new System.EventHandler(this.numUpDnCmbr2_ValueChanged);
             // 
             // grpBoxCH1

@@ -183,6 +183,7 @@ namespace RC600A.Tests
 				Assert.True(Harness.Until(() => Saw(seen, "0104RAMF000030")), "filter read");
 				Assert.True(filter.Visible);
 				Assert.False(Harness.Field<NumericUpDown>(am, "numUpDnChan1").Visible);
+				Assert.True(Harness.Field<NumericUpDown>(am, "numUpDnCmbr1").Visible);
 				filter.Value = 1500;
 				Harness.Field<ComboBox>(am, "cboPolCMB1").SelectedIndex = 1;
 				Assert.True(Harness.Until(() => Saw(seen, "0104RAMF001500") && Saw(seen, "0105RAMPI")), "AM controls sent");

@@ -61,8 +61,7 @@ namespace RC600A
                 lblChan.Text = "CH. " + nDest.ToString();
                 CmdsOut = new Commands(Creater, "0141", 2);
                 this.CardAddress = new string[1] { "0141" };
-                // Only the first branch subscribes to chassis replies, yet Dispose always
-                // unsubscribes, so panels for instances 3-5 never see device reports.
+                // Each branch subscribes to chassis replies, and Dispose always unsubscribes.
                 this.Creater.myChassisSocket.Command += new CommandEventHandler(myChassisSocket_Command);
 
                 // Walks SystemCards until the first null slot, so the array must hold a null after
@@ -85,6 +84,7 @@ namespace RC600A
                 lblChan.Text = "CH. " + nDest.ToString();
                 CmdsOut = new Commands(Creater, "0241", 2);
                 this.CardAddress = new string[1] { "0241" };
+                this.Creater.myChassisSocket.Command += new CommandEventHandler(myChassisSocket_Command);
 
                 while (Creater.SystemCards[i] != null)
                 {

@@ -552,7 +552,7 @@ namespace RC600A
 			// A single fixed card address; every command reply is filtered against it.
 			CardAddress = new string[] {"0132"};
 			// initializes the command class to command from this class
-			CmdsOut = new Commands(Creater,"0000");
+			CmdsOut = new Commands(Creater,CardAddress[0]);
 		}
 
 		/// <summary>

@@ -242,7 +242,9 @@ namespace RC600A
 			lblStopTime.Text = lblCurrentTime.Text;
 
 			// Transfer current values to myData
+			Creater.myBurnInData.CurrentTime = lblCurrentTime.Text;
 			Creater.myBurnInData.StopTime = lblStopTime.Text;
+			Creater.myBurnInData.Running = false;
 
 			// Send information to base/master unit
 			Creater.Client.Send(

@@ -315,6 +315,11 @@ namespace RC600A
 			try
 			{							
 				int iRx  = theSockId.m_currentSocket.EndReceive (asyn);
+				if(iRx == 0)
+				{
+					DropRemote(theSockId.m_currentRemoteSocket);
+					return;
+				}
 				byTempArray = new byte[iRx];
 
 				for(int i=0; i<iRx; i++)
@@ -421,7 +426,32 @@ namespace RC600A
 			}	
 			catch
 			{
+				DropRemote(theSockId.m_currentRemoteSocket);
 				return;
+			}
+		}
+
+		private void DropRemote(RemoteSocket remSoc)
+		{
+			lock(m_workerRemoteList)
+			{
+				remSoc.mySocket.Close();
+				int i = m_workerRemoteList.IndexOf(remSoc);
+				if (i >= 0)
+				{
+					m_workerRemoteList.RemoveAt(i);
+					Interlocked.Decrement(ref m_remoteCount);
+					if(remSoc.myConnectionInfo.myConnectionRank == ConnectionRank.Primary && m_workerRemoteList.Count > 0)
+					{
+						((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
+						((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = remSoc.myConnectionInfo.myConnectionType;
+						SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+					}
+					Creater.UpdateRemoteList();
+					Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + remSoc.strRemoteAddress + " has been disconnected.");
+					if(m_workerRemoteList.Count == 0)
+						OnConnectionStatus(new StringEventArgs("Disconnected"));
+				}
 			}
 		}
 

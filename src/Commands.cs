@@ -783,7 +783,7 @@ namespace RC600A
                     strData = "000" + dblData.ToString().Substring(0, 1) + dblData.ToString().Substring(2, 2);
                 }
             }
-            else if (dblData < 1)
+            else if (dblData < 1 & dblData != 0)
             {
                 intlen = dblData.ToString().Length;
                 if (intlen == 2)
@@ -957,7 +957,7 @@ namespace RC600A
                     strData = "000" + dblData.ToString().Substring(0, 1) + dblData.ToString().Substring(2, 2);
                 }
             }
-            else if (dblData < 1)
+            else if (dblData < 1 & dblData != 0)
             {
                 intlen = dblData.ToString().Length;
                 if (intlen == 2)
@@ -1095,7 +1095,7 @@ namespace RC600A
                     strData = "000" + dblData.ToString().Substring(0, 1) + dblData.ToString().Substring(2, 2);
                 }
             }
-            else if (dblData < 1)
+            else if (dblData < 1 & dblData != 0)
             {
                 intlen = dblData.ToString().Length;
                 if (intlen == 2)
@@ -1233,7 +1233,7 @@ namespace RC600A
                     strData = "000" + dblData.ToString().Substring(0, 1) + dblData.ToString().Substring(2, 2);
                 }
             }
-            else if (dblData < 1)
+            else if (dblData < 1 & dblData != 0)
             {
                 intlen = dblData.ToString().Length;
                 if (intlen == 2)

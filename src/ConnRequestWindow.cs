@@ -289,7 +289,8 @@ namespace RC600A
                 grpPermissions.Enabled = true;
                 // The group is already enabled here, so the Full Control handler re-checks
                 // Secondary, which is already checked and raises no further event.
-                rbtnFullCtrl.Checked = true;
+                if (!rbtnStatusOnly.Checked && !rbtnDenyAll.Checked)
+                    rbtnFullCtrl.Checked = true;
                 btnConfirm.Enabled = true;
                 myConnRequest.ConnRankGranted = ConnectionRank.Secondary;
             }

@@ -102,6 +102,31 @@ namespace RC600A.Tests
 		}
 
 		[Fact]
+		public void J13_StatusOnlyChosenBeforeARankIsGrantedAsStatusOnly()
+		{
+			Process u1;
+			string a = Harness.StartUnit(out u1);
+			RC600AStatus primary = Harness.Connect(a), second = null;
+			try
+			{
+				Chassis c = Harness.Chassis(primary).Single();
+				Harness.Click(c, "menuItemConnectionSettings");
+				Harness.Field<RadioButton>(c.ConnSettWindow, "rbtnRequestPrimary").Checked = true;
+				Harness.Field<Button>(c.ConnSettWindow, "btnSave").PerformClick();
+
+				second = Request(a);
+				Assert.True(Harness.Until(() => RequestWindow() != null), "request shown");
+				ConnRequestWindow request = RequestWindow();
+				Harness.Field<RadioButton>(request, "rbtnStatusOnly").Checked = true;
+				Harness.Field<Button>(request, "btnConfirm").PerformClick();
+
+				Assert.True(Harness.Until(() => MainWindowTests.SetUp(second) == 1), "granted client set up");
+				Assert.EndsWith("(S)(SO)", Harness.Chassis(second).Single().Text);
+			}
+			finally { MainWindowTests.Shut(second); MainWindowTests.Shut(primary, u1); }
+		}
+
+		[Fact]
 		public void J13_UnansweredRequestTimesOutWithTheSavedTimeoutOption()
 		{
 			Process u1;

@@ -1157,7 +1157,7 @@ namespace RC600A
                                         // shown as a percentage of 65535. For example, 32767 gives
                                         // 49.999. A parse failure reuses whatever dblRate held
                                         // before.
-                                        dblRate = (double)Convert.ToInt16(e.CmdData);
+                                        dblRate = (double)Convert.ToUInt16(e.CmdData);
                                     }
                                     catch
                                     { }
@@ -1224,7 +1224,7 @@ namespace RC600A
                                     //Convert into percentage
                                     try
                                     {
-                                        dblRate = (double)Convert.ToInt16(e.CmdData);
+                                        dblRate = (double)Convert.ToUInt16(e.CmdData);
                                     }
                                     catch
                                     { }
@@ -2105,6 +2105,7 @@ namespace RC600A
                                         {
                                             if (this.cboDemod.Items[sIndex].ToString() == "GMSK")
                                             {
+                                                this.cboDemod.SelectedIndex = sIndex;
                                                 this.boolCheckLock = false;
                                                 break;
                                             }
@@ -2136,7 +2137,7 @@ namespace RC600A
                                 if (this.cboDemod.SelectedItem != null)
                                 {
                                     this.strDemodMode = this.cboDemod.SelectedItem.ToString();
-                                    this.Presets.DemodMode = this.cboDemod.Items[sIndex].ToString();
+                                    this.Presets.DemodMode = this.strDemodMode;
 
                                     if (this.chkCustom.Checked)
                                     {

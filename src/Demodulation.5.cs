@@ -155,16 +155,23 @@ namespace RC600A
 					// update the sweep parameters when carrier loop BW is modified for PM demod
 					if (e.KeyChar == '\r') //cr
 					{
-						// The last character selects the unit multiplier; empty text makes
-						// Substring throw before the switch.
-						texttoparse = txtLoopBW_Carrier.Text.Substring(txtLoopBW_Carrier.Text.Length-1,1);
-						switch (texttoparse)
+						// The last character selects the unit multiplier. Empty text, or text that is not a
+						// number, changes nothing.
+						try
 						{
-							case "M": dblLoopBWCarrier = 1e6 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
-							case "m": dblLoopBWCarrier = 1e6 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
-							case "K": dblLoopBWCarrier = 1e3 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
-							case "k": dblLoopBWCarrier = 1e3 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
-							default: dblLoopBWCarrier = System.Convert.ToDouble(txtLoopBW_Carrier.Text); break;
+							texttoparse = txtLoopBW_Carrier.Text.Substring(txtLoopBW_Carrier.Text.Length-1,1);
+							switch (texttoparse)
+							{
+								case "M": dblLoopBWCarrier = 1e6 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
+								case "m": dblLoopBWCarrier = 1e6 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
+								case "K": dblLoopBWCarrier = 1e3 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
+								case "k": dblLoopBWCarrier = 1e3 * System.Convert.ToDouble(txtLoopBW_Carrier.Text.Substring(0, txtLoopBW_Carrier.Text.Length-1)); break;
+								default: dblLoopBWCarrier = System.Convert.ToDouble(txtLoopBW_Carrier.Text); break;
+							}
+						}
+						catch
+						{
+							return;
 						}
 						// The sweep step is 5% of the loop bandwidth, divided by 1000; a 20K loop
 						// bandwidth gives 20000 * 0.05 / 1000 = 1.

@@ -83,14 +83,15 @@ namespace RC600A
                 case "FM":
                     // When intLineDecoder is above 3, the rate sent to the hardware and stored is
                     // twice the entered rate. The stored string keeps the unit letter, so "5M"
-                    // becomes "10M". This assumes the text ends in a single suffix character that
-                    // is not part of the number.
+                    // becomes "10M". Text that ends in a digit has no suffix character.
                     if (intLineDecoder > 3)
                     {
                         // The last character is split off as the unit suffix and the numeric part
-                        // is doubled, so "2.5k" gives "5k". Text without a suffix would lose its
-                        // last digit.
-                        strLegacyRateA = (Convert.ToDouble(txtDataRateA.Text.Substring(0, txtDataRateA.Text.Length - 1)) * 2).ToString()
+                        // is doubled, so "2.5k" gives "5k". Text without a suffix is doubled
+                        // whole.
+                        strLegacyRateA = char.IsDigit(txtDataRateA.Text[txtDataRateA.Text.Length - 1])
+                                     ? (textbox * 2).ToString()
+                                     : (Convert.ToDouble(txtDataRateA.Text.Substring(0, txtDataRateA.Text.Length - 1)) * 2).ToString()
                                      + txtDataRateA.Text.Substring(txtDataRateA.Text.Length - 1, 1);
                         
                         Presets.LegacyRateA = strLegacyRateA;
@@ -367,6 +368,17 @@ namespace RC600A
                     }
                     break;
                 case "PM/PSK":
+                    // The subcarrier center frequency is read from box B before anything is
+                    // stored or sent. Text that cannot be converted stops here.
+                    double txtSCCenterFreq;
+                    try
+                    {
+                        txtSCCenterFreq = MegKiloText_to_double(txtDataRateB.Text);
+                    }
+                    catch
+                    {
+                        return false;
+                    }
                     // PM/PSK stores the entry as the subcarrier data rate and leaves the legacy
                     // rate strings unchanged.
                     Presets.SCDataRate = strSCDataRate = txtDataRateA.Text;
@@ -378,10 +390,6 @@ namespace RC600A
 
                     CmdsOut.CSDR((uint)textbox);
 
-                    // The subcarrier center frequency is read from box B without error handling.
-                    // Text that cannot be converted throws here after the data rate has already
-                    // been sent.
-                    double txtSCCenterFreq = MegKiloText_to_double(txtDataRateB.Text);
                     // The channel A bandwidth is 2.5 times the rate plus the subcarrier frequency.
                     // For example, 100 kHz and 1 MHz give (100,000 + 1,000,000) × 2.5 = 2,750,000.
                     uint BW = (uint)((textbox + txtSCCenterFreq) * 2.5);
@@ -505,7 +513,7 @@ namespace RC600A
                 else
                     textbox = MegKiloText_to_double(txtDataRateB.Text);
             }
-            catch { }
+            catch { textbox = -1; }
 
             switch (cboDemod.SelectedItem.ToString())
             {
@@ -535,8 +543,8 @@ namespace RC600A
                     break;
             }
             
-            // The Trellis FM check runs only for a nonzero value. A parse failure leaves 0, and 0
-            // skips it.
+            // The Trellis FM check runs only for a nonzero value. A parse failure sets -1, which
+            // the check rejects.
             if (cboDemod.SelectedItem.ToString() == "Trellis FM" && textbox != 0)
             {
                 if (upperBW < textbox || textbox < lowerBW)
@@ -585,7 +593,9 @@ namespace RC600A
                 // with the same suffix handling.
                 if (intLineDecoder > 3)
                 {
-                    Presets.LegacyRateB = strLegacyRateB = (Convert.ToDouble(txtDataRateB.Text.Substring(0, txtDataRateB.Text.Length - 1)) * 2).ToString()
+                    Presets.LegacyRateB = strLegacyRateB = char.IsDigit(txtDataRateB.Text[txtDataRateB.Text.Length - 1])
+                                                           ? (textbox * 2).ToString()
+                                                           : (Convert.ToDouble(txtDataRateB.Text.Substring(0, txtDataRateB.Text.Length - 1)) * 2).ToString()
                                                            + txtDataRateB.Text.Substring(txtDataRateB.Text.Length - 1, 1);
                     CmdsOut.CBRB_CBLB(textbox * 2);
                 }

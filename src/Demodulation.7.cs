@@ -209,7 +209,7 @@ namespace RC600A
 						try
 						{
 							boltzman = MegKiloText_to_double(txtDataRateB.Text);
-							carrier = Convert.ToDouble(txtDataRateA.Text);
+							carrier = MegKiloText_to_double(txtDataRateA.Text);
 							range = (carrier + boltzman) * 2.5;
 							new_range = (uint)range;
 
@@ -741,7 +741,8 @@ namespace RC600A
 		{
 			if (e.KeyChar == (char)Keys.Return)
 			{
-				decimal val = Convert.ToDecimal(txtDQMManualMean.Text);
+				decimal val;
+				if (!decimal.TryParse(txtDQMManualMean.Text, out val)) val = -1.0M;
 				ushort val2 = 0;
 
 				if (val >= 0.0M && val <= 1.0M)

@@ -820,6 +820,7 @@ namespace RC600A
 
 			// save old update states
 			bool OldPassThru = chkPassThru.Checked;
+			bool OldStopTimer = chkStopTimer.Checked;
 			bool Done = false;
 
 			
@@ -876,6 +877,7 @@ namespace RC600A
 			
 			// restore old transfer state
 			chkPassThru.Checked = OldPassThru;
+			chkStopTimer.Checked = OldStopTimer;
 			btnUpload.Enabled = true;
 			chkStopTimer.Enabled = true;
 			chkPassThru.Enabled = true;
@@ -888,6 +890,7 @@ namespace RC600A
 
 			// save old update states
 			bool OldPassThru = chkPassThru.Checked;
+			bool OldStopTimer = chkStopTimer.Checked;
 			byte inch   = 0;
 			int count;
 			bool Done = false;
@@ -948,6 +951,7 @@ namespace RC600A
 			// restore old transfer state
 			chkPassThru.Enabled = true;
 			chkPassThru.Checked = OldPassThru;
+			chkStopTimer.Checked = OldStopTimer;
 			btnDownload.Enabled = true;
 			chkStopTimer.Enabled = true;
 			btnUpload.Enabled = true;

@@ -283,6 +283,7 @@ namespace RC600A
 				{
 					if(disposing)
 					{
+						Creater.Creater.Comm1.Command -= new CommandEventHandler(this.Comm1_Command);
 						if(components != null)
 						{
 							components.Dispose();

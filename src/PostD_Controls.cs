@@ -105,10 +105,13 @@ namespace RC600A
                                     } catch { };
 									break;
 								case "0205":
-									sldrCH3DAC.Value = Convert.ToInt16(e.CmdData.Substring(0, 3), 16);
-									sldrCH4DAC.Value = Convert.ToInt16(e.CmdData.Substring(3, 3), 16);
-									txtCH3DAC.Text = e.CmdData.Substring(0, 3);
-									txtCH4DAC.Text = e.CmdData.Substring(3, 3);
+									try
+									{
+										sldrCH3DAC.Value = Convert.ToInt16(e.CmdData.Substring(0, 3), 16);
+										sldrCH4DAC.Value = Convert.ToInt16(e.CmdData.Substring(3, 3), 16);
+										txtCH3DAC.Text = e.CmdData.Substring(0, 3);
+										txtCH4DAC.Text = e.CmdData.Substring(3, 3);
+									} catch { };
 									break;
 							}
 							break;

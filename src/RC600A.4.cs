@@ -530,9 +530,12 @@ namespace RC600A
                     Rcvr[i].Presets.Reference = 1;
                 }
             }
-            // CmdsOutChan1 is used without a null check, while channels 2 to 4 are skipped when
-            // absent. The same command value is sent to each fitted channel.
-            CmdsOutChan1.CREF("1", boolBackPanelCard);
+            // Channels 1 to 4 are each skipped when absent. The same command value is sent to
+            // each fitted channel.
+            if (CmdsOutChan1 != null)
+            {
+                CmdsOutChan1.CREF("1", boolBackPanelCard);
+            }
             if (CmdsOutChan2 != null)
             {
                 CmdsOutChan2.CREF("1", boolBackPanelCard);
@@ -558,7 +561,10 @@ namespace RC600A
                     Rcvr[i].Presets.Reference = 0;
                 }
             }
-            CmdsOutChan1.CREF("0", boolBackPanelCard);
+            if (CmdsOutChan1 != null)
+            {
+                CmdsOutChan1.CREF("0", boolBackPanelCard);
+            }
             if (CmdsOutChan2 != null)
             {
                 CmdsOutChan2.CREF("0", boolBackPanelCard);

@@ -226,6 +226,14 @@ namespace RC600A
 						newChassisSocket.strChassisPort=myChassisSocket.strChassisPort;
 						newChassisSocket.mySocket = new Socket (AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 					}
+					else
+					{
+						myChassisSocket.mySocket.Shutdown(SocketShutdown.Both);
+						myChassisSocket.mySocket.Close();
+						newChassisSocket.strChassisAddress=myChassisSocket.strChassisAddress;
+						newChassisSocket.strChassisPort=myChassisSocket.strChassisPort;
+						newChassisSocket.mySocket = new Socket (AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+					}
 					Creater.NtwrkEventLog.WriteToLog("Requesting connection to unit at" + myChassisSocket.strChassisAddress + "...");
 					ipAddress = IPAddress.Parse (newChassisSocket.strChassisAddress);
 					nPortNumber = Convert.ToInt16 (newChassisSocket.strChassisPort);
@@ -568,7 +576,7 @@ namespace RC600A
 
 						a = new TCPCommandEventArgs(byTemp, m_socketPacket);
 						if(byCommand == 0xF0) Creater.Server.OnTCPCommand(a);
-						if(byCommand == 0x00) m_socketPacket.m_currentChassisSocket.OnCommand(a.CmdEvArgs);
+						else if(byCommand == 0x00) m_socketPacket.m_currentChassisSocket.OnCommand(a.CmdEvArgs);
 						else if(byCommand == 0x84)
 						{
 							m_socketPacket.m_GotName = true;

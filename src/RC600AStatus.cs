@@ -756,6 +756,18 @@ namespace RC600A
 						intNumIndex = UpdateList[intChassisIndex].ToString().LastIndexOf(" ");
 						intSystemNum = Convert.ToInt16(UpdateList[intChassisIndex].ToString().Substring(intNumIndex+1));
 						UpdateList[intChassisIndex] = UpdateList[intChassisIndex].ToString().Substring(0,intNumIndex);
+						// Windows closed above can shift MDI indices, so the index is looked up
+						// again by the entry's IP address.
+						int intIPIndex = UpdateList[intChassisIndex].ToString().LastIndexOf("//") + 2;
+						strIP = UpdateList[intChassisIndex].ToString().Substring(intIPIndex, UpdateList[intChassisIndex].ToString().IndexOf(" ", intIPIndex) - intIPIndex);
+						for (int k = 0; k < this.MdiChildren.Length; k++)
+						{
+							if (((Chassis)this.MdiChildren[k]).IPAddress == strIP)
+							{
+								intSystemNum = k;
+								break;
+							}
+						}
 						intTypeIndex= UpdateList[intChassisIndex].ToString().LastIndexOf("(");
 						// The type code is the two letters after the last "(", e.g. "FC".
 						strType = UpdateList[intChassisIndex].ToString().Substring(intTypeIndex+1,2);

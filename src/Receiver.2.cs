@@ -223,21 +223,23 @@ namespace RC600A
             {
                 // This also fails if no RF card was found, because strVersionRF is null. The catch
                 // then substitutes "v1.29".
-                VersionRF = Convert.ToDouble(strVersionRF.Substring(1, 4));
+                VersionRF = Convert.ToDouble(strVersionRF.Substring(1, 4), System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
                 strVersionRF = "v1.29";
                 // "v1.29" parses to 1.29. For PCT603M that is at least 1.28, so it falls into the
                 // three-band S/L2/L1 menu.
-                VersionRF = Convert.ToDouble(strVersionRF.Substring(1, 4));
+                VersionRF = Convert.ToDouble(strVersionRF.Substring(1, 4), System.Globalization.CultureInfo.InvariantCulture);
             }
             // The default menu is a single "None" item. It stays that way when the RF card name
             // matches no branch.
             MenuItem[] mnuFreqBandsPCT603 = { new MenuItem("None") };
-            // strNameRF must not be null here. If no RF card was found, the string calls below
-            // throw.
-            if (strNameRF.Equals("PCT604M"))
+            if (strNameRF == null)
+            {
+                // No RF card was found, so the "None" menu is kept.
+            }
+            else if (strNameRF.Equals("PCT604M"))
             {
                 boolSBand = true;
                 boolL3Band = true;

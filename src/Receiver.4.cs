@@ -92,6 +92,7 @@ namespace RC600A {
                 // visible; the check below covers the case where AFC did not change.
                 try {
                     this.sldrOffset.Value = this.CurrentAFCOffset;
+                    this.Presets.Offset = (int)sldrOffset.Value;
                 } catch { };
             }
 

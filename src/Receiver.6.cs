@@ -101,14 +101,17 @@ namespace RC600A
 
         // Moves the RF value without raising numUpDnRF_ValueChanged. The handler is detached and
         // then reattached, so its own side effects do not run for a preset. NumericUpDown throws
-        // if the value falls outside its Minimum and Maximum; that skips the re-attach and leaves
-        // the handler detached.
+        // if the value falls outside its Minimum and Maximum; the handler is still reattached
+        // when that happens.
         set
         {
             numUpDnRF.ValueChanged -= numUpDnRF_ValueChanged;
-            numUpDnRF.Value = (decimal)value;
-            CurrentNumUpDnRF = (decimal)value;
-            numUpDnRF.ValueChanged += numUpDnRF_ValueChanged;
+            try {
+                numUpDnRF.Value = (decimal)value;
+                CurrentNumUpDnRF = (decimal)value;
+            } finally {
+                numUpDnRF.ValueChanged += numUpDnRF_ValueChanged;
+            }
         }
 
 		}

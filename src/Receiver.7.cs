@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace RC600A
@@ -23,10 +24,10 @@ namespace RC600A
 			// least five characters long or Substring throws. For example, a string such as
 			// "V1.28" gives 1.28. Both are parsed on every call, before the bSystemUpdated check,
 			// so a short string stops the handler before Presets is updated.
-			double Frf_version = Convert.ToDouble(strVersionRF.Substring(1, 4));
+			double Frf_version = Convert.ToDouble(strVersionRF.Substring(1, 4), CultureInfo.InvariantCulture);
 			// Frf2_version is used only for the 4685–4710 P band sub-range in the eight-character
 			// path, which needs 1.01 or later.
-			double Frf2_version = Convert.ToDouble(strVersionCIF.Substring(1, 4));
+			double Frf2_version = Convert.ToDouble(strVersionCIF.Substring(1, 4), CultureInfo.InvariantCulture);
 			double inputfreq;
 			// Value is a decimal and is converted to double so the comparisons below can use
 			// double literals. The snap code's exact tests such as == 5089.9 rely on the converted
@@ -2291,7 +2292,7 @@ namespace RC600A
                                     numUpDnRF.Value = System.Convert.ToDecimal(2185);
                                 } 
 
-                                if (boolEBand_CIF) {
+                                else if (boolEBand_CIF) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(4400);
                                 } else if (boolCBand) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(4400);
@@ -2319,7 +2320,7 @@ namespace RC600A
                                     numUpDnRF.Value = System.Convert.ToDecimal(2185);
                                 }
 
-                                if (boolEBand_CIF) {
+                                else if (boolEBand_CIF) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(4400);
                                 } else if (boolCBand) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(4400);
@@ -2335,9 +2336,7 @@ namespace RC600A
                                     numUpDnRF.Value = System.Convert.ToDecimal(550);
                                 } else if (boolPBand) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(830);
-                                }
-
-                                if (boolL1Band) {
+                                } else if (boolL1Band) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(1415);
                                 } else if (boolL1EBand) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(1415);
@@ -2362,9 +2361,7 @@ namespace RC600A
                                     numUpDnRF.Value = System.Convert.ToDecimal(500.1);
                                 } else if (boolPBand) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(830);
-                                }
-
-                                if (boolL1Band) {
+                                } else if (boolL1Band) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(1415);
                                 } else if (boolL1EBand) {
                                     numUpDnRF.Value = System.Convert.ToDecimal(1415);
@@ -4925,9 +4922,9 @@ namespace RC600A
                             } else if (Creater.NamingWindow.SysNames.SBand) {
                                 numUpDnRF.Value = System.Convert.ToDecimal(2485);
                             } else if (Creater.NamingWindow.SysNames.L2Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(2184.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1850);
                             } else if (Creater.NamingWindow.SysNames.L1Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(1649.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1585);
 							} else if (boolEBand_FullP){
 								numUpDnRF.Value = System.Convert.ToDecimal(1150);
 							} else if (boolPBand){
@@ -4939,9 +4936,9 @@ namespace RC600A
                             if (Creater.NamingWindow.SysNames.SBand) {
                                 numUpDnRF.Value = System.Convert.ToDecimal(2485);
                             } else if (Creater.NamingWindow.SysNames.L2Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(2184.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1850);
                             } else if (Creater.NamingWindow.SysNames.L1Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(1649.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1585);
 							} else if (boolEBand_FullP){
 								numUpDnRF.Value = System.Convert.ToDecimal(1150);
 							} else if (boolPBand){
@@ -4955,9 +4952,9 @@ namespace RC600A
 							}
                         } else if (inputfreq == 2184.9) {
                             if (Creater.NamingWindow.SysNames.L2Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(2184.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1850);
                             } else if (Creater.NamingWindow.SysNames.L1Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(1649.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1585);
 							} else if (boolEBand_FullP){
 								numUpDnRF.Value = System.Convert.ToDecimal(1150);
 							} else if (boolPBand){
@@ -4973,7 +4970,7 @@ namespace RC600A
 							}
                         } else if (inputfreq == 1649.9) {
                             if (Creater.NamingWindow.SysNames.L1Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(1649.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1585);
 							} else if (boolEBand_FullP){
 								numUpDnRF.Value = System.Convert.ToDecimal(1150);
 							} else if (boolPBand){
@@ -4987,7 +4984,7 @@ namespace RC600A
                             } else if (Creater.NamingWindow.SysNames.SBand) {
                                 numUpDnRF.Value = System.Convert.ToDecimal(2485);
                             } else if (Creater.NamingWindow.SysNames.L2Band) {
-                                numUpDnRF.Value = System.Convert.ToDecimal(2184.9);
+                                numUpDnRF.Value = System.Convert.ToDecimal(1850);
 							}
                         } else if (inputfreq == 1414.9) {
 							if (boolEBand_FullP){
@@ -5003,9 +5000,9 @@ namespace RC600A
                             } else if (Creater.NamingWindow.SysNames.SBand) {
                                 numUpDnRF.Value = System.Convert.ToDecimal(2485);
                             } else if (Creater.NamingWindow.SysNames.L2Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(2184.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1850);
                             } else if (Creater.NamingWindow.SysNames.L1Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(1649.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1585);
 							}
 						} else if (inputfreq == 829.9) {
 							if (boolEBand_FullP) {
@@ -5021,9 +5018,9 @@ namespace RC600A
                             } else if (Creater.NamingWindow.SysNames.SBand) {
                                 numUpDnRF.Value = System.Convert.ToDecimal(2485);
                             } else if (Creater.NamingWindow.SysNames.L2Band) {
-                                numUpDnRF.Value = System.Convert.ToDecimal(2184.9);
+                                numUpDnRF.Value = System.Convert.ToDecimal(1850);
                             } else if (Creater.NamingWindow.SysNames.L1Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(1649.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1585);
 							}
 						} else if (inputfreq == 199.9) {
 							if (boolEBand_CIF) {
@@ -5033,9 +5030,9 @@ namespace RC600A
                             } else if (Creater.NamingWindow.SysNames.SBand) {
                                 numUpDnRF.Value = System.Convert.ToDecimal(2485);
                             } else if (Creater.NamingWindow.SysNames.L2Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(2184.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1850);
                             } else if (Creater.NamingWindow.SysNames.L1Band) {
-								numUpDnRF.Value = System.Convert.ToDecimal(1649.9);
+								numUpDnRF.Value = System.Convert.ToDecimal(1585);
 							} else if (boolEBand_FullP){
 								numUpDnRF.Value = System.Convert.ToDecimal(1150);
 							} else if (boolPBand){

@@ -261,6 +261,12 @@ namespace RC600A.Tests
 				Assert.Equal(1850, freq.Value);
 				Harness.Pump(2500);
 				lock (replies) Assert.Empty(replies.Where(s => s.StartsWith("0103RFDC") && s != "0103RFDC1850.0"));
+
+				// One step above the top of the E band (full P) goes to the bottom of L1 only, though
+				// the E band CIF is fitted too.
+				freq.Value = 1150;
+				freq.UpButton();
+				Assert.Equal(1415, freq.Value);
 			}
 			finally { Shut(main, w, u); }
 		}

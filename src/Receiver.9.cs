@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace RC600A
@@ -107,7 +108,7 @@ namespace RC600A
 		public void AMFilter_Set(decimal decFreq)
 		{
 			//check the version here
-			double d = Convert.ToDouble(this.strVersionRF.Substring(1, 4));
+			double d = Convert.ToDouble(this.strVersionRF.Substring(1, 4), CultureInfo.InvariantCulture);
 
 			// Characters 1-4 of the version string are parsed as a number; older RF boards get no
 			// command and Presets is left unchanged.
@@ -125,7 +126,7 @@ namespace RC600A
 		{
 		
 			//check the version here
-			double d = Convert.ToDouble(this.strVersionAGC.Substring(1, 4));
+			double d = Convert.ToDouble(this.strVersionAGC.Substring(1, 4), CultureInfo.InvariantCulture);
 
 			// AGC board versions below 2.0 ignore this setting entirely.
 			if (d >= 2.0)
@@ -146,7 +147,7 @@ namespace RC600A
 		public void AMSelect_Set(int val)
 		{
 			//check the version here
-			double d = Convert.ToDouble(this.strVersionAGC.Substring(1, 4));
+			double d = Convert.ToDouble(this.strVersionAGC.Substring(1, 4), CultureInfo.InvariantCulture);
 
 			if (d >= 2.0)
 			{

@@ -1312,7 +1312,7 @@ namespace RC600A
                     }
                     // In Trellis FM mode, Data Rate A appears in the first field, because
                     // DemodMode relabels that field.
-                    if (DemodMode != "Trellis FM")
+                    if (strDemodMode != "Trellis FM")
                     {
                         lblVDBW1Value.Text = TempString;
                     }
@@ -2104,10 +2104,9 @@ namespace RC600A
                                                     // "50.00 %".
                                                     Int16 TempInt = Int16.Parse(TempSubStr, System.Globalization.NumberStyles.HexNumber);
                                                     float TempFloat = (float)TempInt / 32768;
-                                                    // The check reads the label text rather than
-                                                    // strDemodMode, so it fails while the label shows
-                                                    // "NONE".
-                                                    if (lblDemodValue.Text == "Trellis FM")
+                                                    // The check reads strDemodMode rather than the
+                                                    // label text, which may show "NONE".
+                                                    if (strDemodMode == "Trellis FM")
                                                     {
                                                         lblVDBW1Value.Text = TempFloat.ToString("P02");
                                                     }

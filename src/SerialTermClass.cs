@@ -1444,10 +1444,10 @@ namespace RC600A
                             // catch then flushes the port and resets all receive state.
                             rcvCount = Convert.ToInt32(strInput.Substring(9, 4));
 
-                            // iRFFT still holds the old offset even though the string has already
-                            // been trimmed, so a header found late in the buffer asks for more
-                            // characters than the reply actually needs.
-                            if (strInput.Length >= (rcvCount + 13 + iRFFT))
+                            // The string has already been trimmed so the header starts at index 0,
+                            // and the reply is complete once the body follows the 13-character
+                            // prefix.
+                            if (strInput.Length >= (rcvCount + 13))
                             {
                                 TimeOutTmr.Change(Timeout.Infinite, Timeout.Infinite);
                                 address = strInput.Substring(1, 4);
@@ -1680,7 +1680,7 @@ namespace RC600A
                         {
                             rcvCount = Convert.ToInt32(strInput.Substring(9, 4));
 
-                            if (strInput.Length >= (rcvCount + 13 + iRFFT))
+                            if (strInput.Length >= (rcvCount + 13))
                             {
                                 TimeOutTmr.Change(Timeout.Infinite, Timeout.Infinite);
                                 // This card's address is rewritten to the "02xx" range, matching

@@ -104,6 +104,7 @@ if (Creater.SystemCards[i - OptionCardCount].Name == "PCT601M") {
                         // Builds the key by putting "0" before the upper address, e.g. upper 1 and
                         // lower 21 give "0121".
                         string AddrToFind = "0" + Creater.SystemCards[i].UpperAddr + Creater.SystemCards[i].LowerAddr;
+                        int AttachedBefore = OptionCardCount;
                         // Only rows already built are searched, so a master card must come before
                         // its option card in the list.
                         for (int j = 0; (SystemCards[j] != null); j++) {
@@ -171,6 +172,10 @@ if (Creater.SystemCards[i - OptionCardCount].Name == "PCT601M") {
                                 OptionCardCount++;
                                 break;
                             }
+                        }
+                        // An option card that found no master still takes no row.
+                        if (OptionCardCount == AttachedBefore) {
+                            OptionCardCount++;
                         }
                     }
                 }

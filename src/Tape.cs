@@ -716,19 +716,26 @@ namespace RC600A
 			// confirms or the value is sent.
 			if (e.KeyChar.ToString() == "\r")
 			{
-				switch(txtFreq.Text.Substring(txtFreq.Text.Length - 1,1))
+				try
 				{
-					case "M":
-					case "m":
-						Frequency = Convert.ToDouble(txtFreq.Text.Substring(0, txtFreq.Text.Length - 1)) * 1E6;
-						break;
-					case "K":
-					case "k":
-						Frequency = Convert.ToDouble(txtFreq.Text.Substring(0, txtFreq.Text.Length - 1)) * 1E3;
-						break;
-					default:
-						Frequency = Convert.ToDouble(txtFreq.Text);
-						break;
+					switch(txtFreq.Text.Substring(txtFreq.Text.Length - 1,1))
+					{
+						case "M":
+						case "m":
+							Frequency = Convert.ToDouble(txtFreq.Text.Substring(0, txtFreq.Text.Length - 1)) * 1E6;
+							break;
+						case "K":
+						case "k":
+							Frequency = Convert.ToDouble(txtFreq.Text.Substring(0, txtFreq.Text.Length - 1)) * 1E3;
+							break;
+						default:
+							Frequency = Convert.ToDouble(txtFreq.Text);
+							break;
+					}
+				}
+				catch
+				{
+					return;
 				}
 				if ((Frequency > 15E6) || (Frequency < 75E3))
 				{

@@ -160,8 +160,7 @@ namespace RC600A
                     return sysDT;
                 }
 
-                // If the time read fails, the time of day stays at midnight but the date is still
-                // applied.
+                // If the time read fails, the bare year-1 midnight value is returned.
                 if (error == 0)
                 {
                     // Convert seconds into ticks if they are valid
@@ -170,6 +169,10 @@ namespace RC600A
                     // Add minutes and hours
                     sysDT = sysDT.AddMinutes(Time.minutes);
                     sysDT = sysDT.AddHours(Time.hours);
+                }
+                else
+                {
+                    return sysDT;
                 }
 
                 try

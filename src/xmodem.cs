@@ -369,6 +369,7 @@ namespace RC600A
                         if (c == xmodem_inv_blocknum)
                         {
                             xmodem_state = xmodem_states_type.XMODEM_GET_DATA_STATE;
+                            xmodem_in_ptr = xmodem_out_ptr;
                             xmodem_data_count = 0;
                             xmodem_checksum = 0;
                             xmodem_crc = 0;
@@ -590,14 +591,14 @@ namespace RC600A
                             file.WriteByte(xmodem_data[xmodem_out_ptr++]);
 
                             byte_file_size += 1;
-                            if (xmodem_out_ptr >= XMODEM_DATA_BUFFER_SIZE)
-                                xmodem_out_ptr = 0;
                         }
                         catch
                         {
                             write_errors++;
                             xmodem_state = xmodem_states_type.XMODEM_ABORT_STATE;
                         }
+                        if (xmodem_out_ptr >= XMODEM_DATA_BUFFER_SIZE)
+                            xmodem_out_ptr = 0;
                     }
                     xmodem_data_count = 0;
                     // The block is acknowledged only when every byte was written, so a write
@@ -795,10 +796,10 @@ namespace RC600A
                     else
                     {
                         xmodem_data[xmodem_in_ptr++] = xmodem_checksum;
-                        byte[] h = new byte[XMODEM_PACKET_LENGTH];
-                        Array.Copy(xmodem_data, h, XMODEM_PACKET_LENGTH);
+                        byte[] h = new byte[xmodem_in_ptr];
+                        Array.Copy(xmodem_data, h, xmodem_in_ptr);
                         putchar(h);
-                        byte_file_size += XMODEM_PACKET_LENGTH;
+                        byte_file_size += xmodem_in_ptr;
                     }
                     packet_count += 1;
                     xmodem_state = xmodem_states_type.XMODEM_GET_ACK_STATE;
@@ -839,8 +840,8 @@ namespace RC600A
                                 }
                                 else
                                 {
-                                    byte[] h = new byte[XMODEM_PACKET_LENGTH];
-                                    Array.Copy(xmodem_data, h, XMODEM_PACKET_LENGTH);
+                                    byte[] h = new byte[xmodem_in_ptr];
+                                    Array.Copy(xmodem_data, h, xmodem_in_ptr);
                                     putchar(h);
                                 }
                             }

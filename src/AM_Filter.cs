@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -350,7 +351,7 @@ namespace RC600A
                     // The version is read as four characters from the second character onward. For
                     // example, "V2.10" gives "2.10", which parses as 2.1. A version string shorter
                     // than five characters throws.
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     // Channels 1 and 2 send the same requests for both version ranges. Only
                     // channels 3 and 4 also request impedance and select at 2.1 or later. Below
                     // 1.5, the group stays hidden and no Commands object is created.
@@ -371,7 +372,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 1 && Creater.SystemCards[i].LowerAddr == 4)
                 {
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myVersion >= 2.1)
                     {
                         grpBoxCH2.Visible = true;
@@ -389,7 +390,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 3)
                 {
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myVersion >= 2.1)
                     {
                         grpBoxCH3.Visible = true;
@@ -409,7 +410,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 4)
                 {
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myVersion >= 2.1)
                     {
                         grpBoxCH4.Visible = true;
@@ -461,7 +462,7 @@ namespace RC600A
             {
                 if (Creater.SystemCards[i].UpperAddr == 1 && Creater.SystemCards[i].LowerAddr == 21)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     // Companion firmware at 2.1 or later supports impedance and select. Older
                     // firmware has those controls hidden, so the user cannot send commands the
                     // card lacks.
@@ -481,7 +482,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 1 && Creater.SystemCards[i].LowerAddr == 22)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myExactVer >= 2.1 && CmdsOutChan2 != null)
                     {
                         CmdsOutChan2.RAMI();
@@ -498,7 +499,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 21)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myExactVer >= 2.1 && CmdsOutChan3 != null)
                     {
                         CmdsOutChan3.RAMI();
@@ -515,7 +516,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 22)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myExactVer >= 2.1 && CmdsOutChan4 != null)
                     {
                         CmdsOutChan4.RAMI();

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using UserTypes;
 
@@ -408,7 +409,7 @@ namespace RC600A
 					{
 						// A seven-character PCDC603 name needs a version above 1.04 for the
 						// video-source menu; an eight-character name always gets it.
-						if ((System.Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4)) > 1.04) &&
+						if ((System.Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture) > 1.04) &&
 							(Creater.SystemCards[i].Name.Length == 7))
 						{
 							this.lblCmbLockStatus.ContextMenu = this.contextMenu_VideoMode;
@@ -745,7 +746,7 @@ namespace RC600A
 
 			// These requests ask the chassis to report the current settings; the answers arrive
 			// through myChassisSocket_Command.
-			if ((strName.Contains("PCDC603")) && (Convert.ToDouble(strVersion.Substring(1, 4)) > 1.04) &&
+			if ((strName.Contains("PCDC603")) && (Convert.ToDouble(strVersion.Substring(1, 4), CultureInfo.InvariantCulture) > 1.04) &&
 				(strName.Length == 7))
 			{
 				CmdsOut.RVMD();

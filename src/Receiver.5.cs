@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Threading;
 using System.Data;
 using System.Windows.Forms;
@@ -771,7 +772,7 @@ namespace RC600A
                         // This parses characters 1 to 4 of the RF version string as a number. It
                         // sits outside any try, so a version string that is too short throws out
                         // of the handler.
-                        dblTemp2 = Convert.ToDouble(strVersionRF.Substring(1, 4));
+                        dblTemp2 = Convert.ToDouble(strVersionRF.Substring(1, 4), CultureInfo.InvariantCulture);
 
                         if (Creater.bSystemUpdated)
                         {

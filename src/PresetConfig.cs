@@ -665,15 +665,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_1.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_1_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[0] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[0] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[0] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 
 			}
@@ -690,15 +696,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_2.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_2_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[1] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[1] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[1] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -714,15 +726,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_3.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_3_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[2] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[2] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[2] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -738,15 +756,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_4.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_4_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[3] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[3] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[3] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -762,15 +786,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_5.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_5_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[4] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[4] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[4] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -786,15 +816,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_6.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_6_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[5] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[5] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[5] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -810,15 +846,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_7.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_7_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[6] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[6] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[6] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -834,15 +876,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_8.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_8_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[7] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[7] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[7] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -858,15 +906,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_9.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_9_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[8] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[8] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[8] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}
@@ -882,15 +936,21 @@ namespace RC600A
 				string FileName = openFileDialogPresets.FileName;
 				int FirstLoc = FileName.LastIndexOfAny(delimit0r);
 				int SecondLoc = FileName.LastIndexOfAny(delimit1r);
+				SystemSettings LoadedSettings;
+				try {
+					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
+						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
+						myStream.Close();
+					}
+				} catch (System.Exception ex) {
+					System.Windows.Forms.MessageBox.Show(ex.Message);
+					return;
+				}
 				txtPresetFile_10.Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.PresetsWindow.btnPreset_10_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[9] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
-
-				using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
-					System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-					Creater.OTPresetConfig.sysSettings[9] = (SystemSettings) myFormatter.Deserialize(myStream);
-					myStream.Close();
-				}
+				Creater.OTPresetConfig.sysSettings[9] = LoadedSettings;
 				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
 			}
 		}

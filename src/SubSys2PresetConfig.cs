@@ -720,17 +720,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset config settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_1.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_1_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[0] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset config settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[0] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[0] = LoadedSettings;
 			
 				//This sends the one touch message to the server
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -752,17 +762,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_2.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_2_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[1] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[1] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[1] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -784,17 +804,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_3.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_3_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[2] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[2] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[2] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -816,17 +846,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_4.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_4_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[3] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[3] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[3] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -848,17 +888,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_5.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_5_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[4] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[4] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[4] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -880,17 +930,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_6.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_6_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[5] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[5] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[5] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -912,17 +972,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_7.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_7_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[6] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[6] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[6] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -944,17 +1014,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_8.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_8_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[7] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[7] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[7] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -976,17 +1056,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_9.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_9_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[8] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[8] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[8] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);
@@ -1008,17 +1098,27 @@ namespace RC600A
 				ConfigFilePath = openFileDialogPresets.FileName;
 				TempIndex = ConfigFilePath.LastIndexOfAny(delimStr);
                 TempIndex1 = ConfigFilePath.LastIndexOfAny(delimStr1);
+				//This loads the preset settings file
+				SystemSettings LoadedSettings;
+				try
+				{
+					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
+					{
+						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
+						SettingsFileStream.Close();
+					}
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message);
+					return;
+				}
+
 				this.txtPresetFile_10.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.SubSys2PresetsWindow.btnPreset_10_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
 				Creater.OTSubSys2PresetConfig.strFileNames[9] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-								
-				//This loads the preset settings file
-				using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
-				{
-					BinaryFormatter binaryFmt1 = new BinaryFormatter();
-					Creater.OTSubSys2PresetConfig.sysSettings[9] = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
-					SettingsFileStream.Close();
-				}
+				Creater.OTSubSys2PresetConfig.sysSettings[9] = LoadedSettings;
 			
 				//This sends the one touch settings
 				Creater.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sOTPCFGS2, Creater.OTSubSys2PresetConfig);

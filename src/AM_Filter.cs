@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -350,7 +351,7 @@ namespace RC600A
                     // The version is read as four characters from the second character onward. For
                     // example, "V2.10" gives "2.10", which parses as 2.1. A version string shorter
                     // than five characters throws.
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     // Channels 1 and 2 send the same requests for both version ranges. Only
                     // channels 3 and 4 also request impedance and select at 2.1 or later. Below
                     // 1.5, the group stays hidden and no Commands object is created.
@@ -371,7 +372,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 1 && Creater.SystemCards[i].LowerAddr == 4)
                 {
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myVersion >= 2.1)
                     {
                         grpBoxCH2.Visible = true;
@@ -389,7 +390,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 3)
                 {
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myVersion >= 2.1)
                     {
                         grpBoxCH3.Visible = true;
@@ -409,7 +410,7 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 4)
                 {
-                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myVersion = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     if (myVersion >= 2.1)
                     {
                         grpBoxCH4.Visible = true;
@@ -461,11 +462,11 @@ namespace RC600A
             {
                 if (Creater.SystemCards[i].UpperAddr == 1 && Creater.SystemCards[i].LowerAddr == 21)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
                     // Companion firmware at 2.1 or later supports impedance and select. Older
                     // firmware has those controls hidden, so the user cannot send commands the
                     // card lacks.
-                    if (myExactVer >= 2.1)
+                    if (myExactVer >= 2.1 && CmdsOutChan1 != null)
                     {
                         CmdsOutChan1.RAMI();
                         CmdsOutChan1.RAMS();
@@ -481,8 +482,8 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 1 && Creater.SystemCards[i].LowerAddr == 22)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
-                    if (myExactVer >= 2.1)
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
+                    if (myExactVer >= 2.1 && CmdsOutChan2 != null)
                     {
                         CmdsOutChan2.RAMI();
                         CmdsOutChan2.RAMS();
@@ -498,8 +499,8 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 21)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
-                    if (myExactVer >= 2.1)
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
+                    if (myExactVer >= 2.1 && CmdsOutChan3 != null)
                     {
                         CmdsOutChan3.RAMI();
                         CmdsOutChan3.RAMS();
@@ -515,8 +516,8 @@ namespace RC600A
                 }
                 else if (Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 22)
                 {
-                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4));
-                    if (myExactVer >= 2.1)
+                    myExactVer = Convert.ToDouble(Creater.SystemCards[i].Version.Substring(1, 4), CultureInfo.InvariantCulture);
+                    if (myExactVer >= 2.1 && CmdsOutChan4 != null)
                     {
                         CmdsOutChan4.RAMI();
                         CmdsOutChan4.RAMS();
@@ -1026,7 +1027,7 @@ namespace RC600A
             0,
             0,
             0});
-            this.numUpDnCmbr1.Visible = false;
+            this.numUpDnCmbr1.Visible = true;
             this.numUpDnCmbr1.ValueChanged += new System.EventHandler(this.numUpDnCmbr1_ValueChanged);
             // 
             // numUpDnCmbr2
@@ -1055,7 +1056,7 @@ namespace RC600A
             0,
             0,
             0});
-            this.numUpDnCmbr2.Visible = false;
+            this.numUpDnCmbr2.Visible = true;
             this.numUpDnCmbr2.ValueChanged += new System.EventHandler(this.numUpDnCmbr2_ValueChanged);
             // 
             // grpBoxCH1

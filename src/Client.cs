@@ -170,7 +170,7 @@ namespace RC600A
 						{
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = newRemSocket.myConnectionInfo.myConnectionType;
-							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 						}
 						Creater.UpdateRemoteList();
 						Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + newRemSocket.strRemoteAddress + " has been disconnected.");
@@ -203,13 +203,13 @@ namespace RC600A
 					if(Creater.boolRemoteLockoutEnabled)
 					{
 						NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.RemoteLockout;							
-						SendRemoteComm(NewRemoteConnection, 240, "You have been designated the Primary Remote Connection for the unit at " + NewRemoteConnection.strLocalAddress + " with Status Only(SO) permissions due to Remote Lockout being enabled.");
+						SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "You have been designated the Primary Remote Connection for the unit at " + NewRemoteConnection.strLocalAddress + " with Status Only(SO) permissions due to Remote Lockout being enabled.");
 						Creater.NtwrkEventLog.WriteToLog("The Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been granted Primary Remote Connection status with Status Only(SO) permissions due to Remote Lockout being enabled.");
 					}
 					else
 					{
 						NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.FullCtrl;						
-						SendRemoteComm(NewRemoteConnection, 240, "You have been designated the Primary Remote Connection for the unit at " + NewRemoteConnection.strLocalAddress);
+						SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "You have been designated the Primary Remote Connection for the unit at " + NewRemoteConnection.strLocalAddress);
 						Creater.NtwrkEventLog.WriteToLog("The Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been granted Primary Remote Connection status.");
 					}
 				}
@@ -220,21 +220,21 @@ namespace RC600A
 					{
 						case ConnectOptions.RequestPrimary:							
 							NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.RequestPending;
-							SendRemoteComm(NewRemoteConnection, 240, "Waiting for a user at the Primary Remote Connection at " + PriRemSocket.strRemoteAddress + " to grant connection permissions to " + Creater.NamingWindow.SysName + " at " + strChassisIP + "...");
-							SendRemoteComm(PriRemSocket, 115, new ConnectionRequest(Creater.NamingWindow.SysName,strChassisIP,NewRemoteConnection.strRemoteAddress, PriRemSocket.strRemoteAddress,   ConnectionRank.Secondary,   ConnectionType.RequestPending));
+							SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "Waiting for a user at the Primary Remote Connection at " + PriRemSocket.strRemoteAddress + " to grant connection permissions to " + Creater.NamingWindow.SysName + " at " + strChassisIP + "...");
+							SendRemoteComm(PriRemSocket, Constants.rCONNREQ, new ConnectionRequest(Creater.NamingWindow.SysName,strChassisIP,NewRemoteConnection.strRemoteAddress, PriRemSocket.strRemoteAddress,   ConnectionRank.Secondary,   ConnectionType.RequestPending));
 							Creater.NtwrkEventLog.WriteToLog("A Connection Permissions request for a Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been sent to the Primary Remote Connection at " + PriRemSocket.strRemoteAddress);
 							break;
 						case ConnectOptions.GrantFullCtrl:
 							if(Creater.boolRemoteLockoutEnabled)
 							{
 								NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.RemoteLockout;
-								SendRemoteComm(NewRemoteConnection, 240, "The Local Unit at " + PriRemSocket.strLocalAddress + " has Remote Lockout enabled and has granted Remote Lockout permissions.");
+								SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "The Local Unit at " + PriRemSocket.strLocalAddress + " has Remote Lockout enabled and has granted Remote Lockout permissions.");
 								Creater.NtwrkEventLog.WriteToLog("The Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been granted Remote Lockout permissions due to Remote Lockout being enabled.");
 							}
 							else
 							{
 								NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.FullCtrl;
-								SendRemoteComm(NewRemoteConnection, 240, "The Local Unit at " + PriRemSocket.strLocalAddress + " has granted Full Control permissions (Auto).");
+								SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "The Local Unit at " + PriRemSocket.strLocalAddress + " has granted Full Control permissions (Auto).");
 								Creater.NtwrkEventLog.WriteToLog("The Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been granted Full Control permissions (Auto).");
 							}
 							break;
@@ -242,19 +242,19 @@ namespace RC600A
 							if(Creater.boolRemoteLockoutEnabled)
 							{
 								NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.RemoteLockout;
-								SendRemoteComm(NewRemoteConnection, 240, "The Local Unit at " + PriRemSocket.strLocalAddress + " has Remote Lockout enabled and has granted Remote Lockout permissions.");
+								SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "The Local Unit at " + PriRemSocket.strLocalAddress + " has Remote Lockout enabled and has granted Remote Lockout permissions.");
 								Creater.NtwrkEventLog.WriteToLog("The Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been granted Remote Lockout permissions due to Remote Lockout being enabled.");
 							}
 							else
 							{
 								NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.StatusOnly;
-								SendRemoteComm(NewRemoteConnection, 240, "The Local Unit at " + PriRemSocket.strLocalAddress + " has granted Status Only permission (Auto).");
+								SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "The Local Unit at " + PriRemSocket.strLocalAddress + " has granted Status Only permission (Auto).");
 								Creater.NtwrkEventLog.WriteToLog("The Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been granted Status Only permission (Auto).");
 							}
 							break;
 						case ConnectOptions.DenyAll:
 							NewRemoteConnection.myConnectionInfo.myConnectionType = ConnectionType.None;
-							SendRemoteComm(NewRemoteConnection, 240, "The Local Unit at " + PriRemSocket.strLocalAddress + " has denied all permissions (Auto).");
+							SendRemoteComm(NewRemoteConnection, Constants.sNETMSG, "The Local Unit at " + PriRemSocket.strLocalAddress + " has denied all permissions (Auto).");
 							Creater.NtwrkEventLog.WriteToLog("The Remote Connection at " + NewRemoteConnection.strRemoteAddress + " has been denied any permissions (Auto).");
 							break;
 					}
@@ -294,7 +294,7 @@ namespace RC600A
 						{
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = remSoc.myConnectionInfo.myConnectionType;
-							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 						}
 						Creater.UpdateRemoteList();
 						Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + remSoc.strRemoteAddress + " has been disconnected.");
@@ -415,7 +415,7 @@ namespace RC600A
 						{
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = theSockId.m_currentRemoteSocket.myConnectionInfo.myConnectionType;
-							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 						}
 						Creater.UpdateRemoteList();
 						Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + theSockId.m_currentRemoteSocket.strRemoteAddress + " has been disconnected.");
@@ -445,7 +445,7 @@ namespace RC600A
 					{
 						((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 						((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = remSoc.myConnectionInfo.myConnectionType;
-						SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+						SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 					}
 					Creater.UpdateRemoteList();
 					Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + remSoc.strRemoteAddress + " has been disconnected.");
@@ -491,7 +491,7 @@ namespace RC600A
 						{
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 							((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = remSocket.myConnectionInfo.myConnectionType;
-							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+							SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 						}
 						Creater.UpdateRemoteList();
 						Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + remSocket.strRemoteAddress + " has been disconnected.");
@@ -541,7 +541,7 @@ namespace RC600A
 								{
 									((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 									((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = conType;
-									SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+									SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 								}
 								Creater.UpdateRemoteList();
 								Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + strRemAdd + " has been disconnected.");
@@ -597,7 +597,7 @@ namespace RC600A
 								{
 									((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 									((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = conType;
-									SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+									SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 								}
 								Creater.UpdateRemoteList();
 								Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + strRemAdd + " has been disconnected.");
@@ -653,7 +653,7 @@ namespace RC600A
 								{
 									((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionRank = ConnectionRank.Primary;
 									((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo.myConnectionType = conType;
-									SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), 241, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
+									SendRemoteComm(((RemoteSocket)m_workerRemoteList[0]), Constants.sCONNINFO, ((RemoteSocket)m_workerRemoteList[0]).myConnectionInfo);
 								}
 								Creater.UpdateRemoteList();
 								Creater.NtwrkEventLog.WriteToLog("Remote Connection at " + strRemAdd + " has been disconnected.");

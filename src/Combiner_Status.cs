@@ -144,15 +144,15 @@ namespace RC600A
                 case 0:
                     // Each request carries a 300 value that is passed to Send as its delay.
                     cmdType = new UserTypes.CommandType("[0109RDDH000000]", 300);
-                    this.Creater.Creater.Server.Send(Creater.IPAddress, 0, cmdType.Delay, cmdType.Command);
+                    this.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sSERCMD, cmdType.Delay, cmdType.Command);
                     cmdType = new UserTypes.CommandType("[0109RDDL000000]", 300);
-                    this.Creater.Creater.Server.Send(Creater.IPAddress, 0, cmdType.Delay, cmdType.Command);
+                    this.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sSERCMD, cmdType.Delay, cmdType.Command);
                     break;
                 case 1:
                     cmdType = new UserTypes.CommandType("[0209RDDH000000]", 300);
-                    this.Creater.Creater.Server.Send(Creater.IPAddress, 0, cmdType.Delay, cmdType.Command);
+                    this.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sSERCMD, cmdType.Delay, cmdType.Command);
                     cmdType = new UserTypes.CommandType("[0209RDDL000000]", 300);
-                    this.Creater.Creater.Server.Send(Creater.IPAddress, 0, cmdType.Delay, cmdType.Command);
+                    this.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sSERCMD, cmdType.Delay, cmdType.Command);
                     break;
             }
         }

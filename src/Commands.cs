@@ -1542,7 +1542,7 @@ namespace RC600A
             strIPAddr = Creater.IPAddress;
 
             //Set Demod Symbol Rate Command to Summit
-            Creater.Creater.Creater.Server.Send(strIPAddr, 192, 300, "RCVR:INFO:RATE " + strDemodSymRate + "\r");
+            Creater.Creater.Creater.Server.Send(strIPAddr, Constants.sGDPCMD, 300, "RCVR:INFO:RATE " + strDemodSymRate + "\r");
         }
         /// <summary>
         /// Mantissa and exponent packing. Example: 2500 becomes 2.5, is padded to "2.5000E+03", and
@@ -1615,7 +1615,7 @@ namespace RC600A
 
             //Looking up Summit IP Address
             strIPAddr = Creater.IPAddress;
-            Creater.Creater.Creater.Server.Send(strIPAddr, 192, 300, "RCVR:SC:FREQ " + strdata + "\r");
+            Creater.Creater.Creater.Server.Send(strIPAddr, Constants.sGDPCMD, 300, "RCVR:SC:FREQ " + strdata + "\r");
         }
         /// <summary>
         /// Splits an Hz value into two frames. CBR1 carries two MHz integer digits and four
@@ -2182,7 +2182,7 @@ namespace RC600A
                             strIPAddr = Creater.IPAddress;
 
                             //Set Ratio Low Side Band Command to Summit
-                            Creater.Creater.Creater.Server.Send(strIPAddr, 192, 300, "RCVR:MC:LBW " + strTemp + "\r");
+                            Creater.Creater.Creater.Server.Send(strIPAddr, Constants.sGDPCMD, 300, "RCVR:MC:LBW " + strTemp + "\r");
                         }
                     }
                 }

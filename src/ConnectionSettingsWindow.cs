@@ -56,7 +56,7 @@ namespace RC600A {
         }
 
         private void SendToUnit() {
-           this.Creater.Creater.Server.Send(this.Creater.IPAddress, 242, this.Creater.ChassisConnectionInfo.myConnectionSettings);
+           this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sCONNSETT, this.Creater.ChassisConnectionInfo.myConnectionSettings);
         }
 
         private void btnSave_Click(object sender, EventArgs e) {

@@ -692,7 +692,7 @@ namespace RC600A
             // This form's Tag indexes the shared video output table. The entry is updated before
             // the table is sent.
             Creater.Creater.CustomVidOutputs.Mode[(int)Tag] = VidConfig.Mode;
-            Creater.Creater.Creater.Server.Send(Creater.IPAddress, 0x8B, Creater.Creater.CustomVidOutputs);
+            Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sCVIDCFG, Creater.Creater.CustomVidOutputs);
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace RC600A
 				RemoteSysIndex = (int)SystemIndexArray[(int)myEnumerator.Current];
 				// Command 16 asks the remote system for its settings; the reply is expected to
 				// update SysSett.
-				Creater.Server.Send(((ChassisSystem)RemoteSysList[RemoteSysIndex]).IPAddress, 16, "Requesting System Settings");
+				Creater.Server.Send(((ChassisSystem)RemoteSysList[RemoteSysIndex]).IPAddress, Constants.rSYSSETT, "Requesting System Settings");
 			}
 			// Pumps messages so the UI and incoming replies keep being handled until all replies
 			// arrive or the timer fires.

@@ -1306,7 +1306,7 @@ namespace RC600A
 
 			// Send message to remote units to set Names 
 			Creater.Creater.Creater.Server.Send(Creater.IPAddress,
-				131,
+				Constants.sSYSNAMES,
 				Creater.NamingWindow.SysNames);
 
 			// Same order as the system names: store first, then push to the displays, then send.
@@ -1323,7 +1323,7 @@ namespace RC600A
 			// Spectral names go out in their own 142 packet after the system names, so a remote
 			// unit gets two separate updates per save and may process one without the other.
 			Creater.Creater.Creater.Server.Send(Creater.IPAddress,
-				142,
+				Constants.sSPECNAMES,
 				Creater.NamingWindow.SpecNames);
 				
 			// Hidden rather than closed, matching OnClosing, so the next open reuses this

@@ -29,13 +29,13 @@ namespace RC600A
             Creater.Creater.boolRSSItenthsdB = chkboxTenthsdBm.Checked;
             // Both flags go in one message, in this order, so changing one setting also resends
             // the other's stored value.
-            this.Creater.Creater.Creater.Server.Send(Creater.strIPAddress, 0x98, new bool[2] { Creater.Creater.boolRSSItenthsdB, Creater.Creater.boolSystemNameIsPresetName });
+            this.Creater.Creater.Creater.Server.Send(Creater.strIPAddress, Constants.sPREFERNCES, new bool[2] { Creater.Creater.boolRSSItenthsdB, Creater.Creater.boolSystemNameIsPresetName });
         }
 
         private void chkboxPresetSystemName_CheckedChanged(object sender, EventArgs e)
         {
             Creater.Creater.boolSystemNameIsPresetName = chkboxPresetSystemName.Checked;
-            this.Creater.Creater.Creater.Server.Send(Creater.strIPAddress, 0x98, new bool[2] { Creater.Creater.boolRSSItenthsdB, Creater.Creater.boolSystemNameIsPresetName });
+            this.Creater.Creater.Creater.Server.Send(Creater.strIPAddress, Constants.sPREFERNCES, new bool[2] { Creater.Creater.boolRSSItenthsdB, Creater.Creater.boolSystemNameIsPresetName });
         }
     }
 }

@@ -680,7 +680,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_1_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[0] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[0] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 
 			}
 		}
@@ -711,7 +711,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_2_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[1] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[1] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -741,7 +741,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_3_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[2] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[2] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -771,7 +771,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_4_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[3] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[3] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -801,7 +801,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_5_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[4] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[4] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -831,7 +831,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_6_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[5] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[5] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -861,7 +861,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_7_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[6] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[6] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -891,7 +891,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_8_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[7] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[7] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -921,7 +921,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_9_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[8] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[8] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -951,7 +951,7 @@ namespace RC600A
 				Creater.PresetsWindow.btnPreset_10_Text = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.strFileNames[9] = FileName.Substring((FirstLoc + 1), (SecondLoc - (FirstLoc + 1)));
 				Creater.OTPresetConfig.sysSettings[9] = LoadedSettings;
-				Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+				Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 			}
 		}
 
@@ -961,7 +961,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_1_Text = "None";
 			Creater.OTPresetConfig.strFileNames[0] = "None";
 			Creater.OTPresetConfig.sysSettings[0] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_2_Click(object sender, System.EventArgs e)
@@ -970,7 +970,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_2_Text = "None";
 			Creater.OTPresetConfig.strFileNames[1] = "None";
 			Creater.OTPresetConfig.sysSettings[1] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_3_Click(object sender, System.EventArgs e)
@@ -979,7 +979,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_3_Text = "None";
 			Creater.OTPresetConfig.strFileNames[2] = "None";
 			Creater.OTPresetConfig.sysSettings[2] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_4_Click(object sender, System.EventArgs e)
@@ -988,7 +988,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_4_Text = "None";
 			Creater.OTPresetConfig.strFileNames[3] = "None";
 			Creater.OTPresetConfig.sysSettings[3] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_5_Click(object sender, System.EventArgs e)
@@ -997,7 +997,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_5_Text = "None";
 			Creater.OTPresetConfig.strFileNames[4] = "None";
 			Creater.OTPresetConfig.sysSettings[4] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_6_Click(object sender, System.EventArgs e)
@@ -1006,7 +1006,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_6_Text = "None";
 			Creater.OTPresetConfig.strFileNames[5] = "None";
 			Creater.OTPresetConfig.sysSettings[5] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_7_Click(object sender, System.EventArgs e)
@@ -1015,7 +1015,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_7_Text = "None";
 			Creater.OTPresetConfig.strFileNames[6] = "None";
 			Creater.OTPresetConfig.sysSettings[6] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_8_Click(object sender, System.EventArgs e)
@@ -1024,7 +1024,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_8_Text = "None";
 			Creater.OTPresetConfig.strFileNames[7] = "None";
 			Creater.OTPresetConfig.sysSettings[7] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_9_Click(object sender, System.EventArgs e)
@@ -1033,7 +1033,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_9_Text = "None";
 			Creater.OTPresetConfig.strFileNames[8] = "None";
 			Creater.OTPresetConfig.sysSettings[8] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 
 		private void btnReset_10_Click(object sender, System.EventArgs e)
@@ -1042,7 +1042,7 @@ namespace RC600A
 			Creater.PresetsWindow.btnPreset_10_Text = "None";
 			Creater.OTPresetConfig.strFileNames[9] = "None";
 			Creater.OTPresetConfig.sysSettings[9] = null;
-			Creater.Creater.Creater.Server.Send(Creater.IPAddress, (byte)136, Creater.OTPresetConfig);
+			Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sOTPCFGS, Creater.OTPresetConfig);
 		}
 	}
 }

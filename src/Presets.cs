@@ -475,7 +475,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -500,7 +500,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -525,7 +525,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -550,7 +550,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -575,7 +575,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -600,7 +600,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -625,7 +625,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -650,7 +650,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -675,7 +675,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 
@@ -700,7 +700,7 @@ namespace RC600A
 					Creater.LoadSystemSettings();
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x90,    //NetWorking MSG ID
+						Constants.sSYSSETT,    //NetWorking MSG ID
 						Creater.SystemSetting );    //custom object
 				}
 				catch (Exception ex) 

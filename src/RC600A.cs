@@ -385,18 +385,18 @@ namespace RC600A
             // Each request is one byte code sent to strIPAddress with a text label. Replies come
             // back asynchronously through the socket handlers, so the fields they fill still hold
             // their defaults when the constructor returns.
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)16, "Requesting System Settings");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)2, "Requesting Slave Config");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)3, "Requesting System Names");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)14, "Requesting Spectral Names");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)4, "Requesting Client System Name");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)8, "Requesting One Touch Preset Config");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)9, "Requesting One Touch SubSys1 Preset Config");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)10, "Requesting One Touch SubSys2 Preset Config");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)80, "Requesting Eye-Patten/Constellatino Ports Config");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)96, "Requesting IRIG Time Card Info");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)49, "Requesting AGC A Only Log Setting");
-            this.Creater.Creater.Server.Send(strIPAddress, (byte)23, "Requesting Last Loaded System Preset File Name");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rSYSSETT, "Requesting System Settings");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rSLVCFG, "Requesting Slave Config");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rSYSNAMES, "Requesting System Names");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rSPECNAMES, "Requesting Spectral Names");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rSYSNME, "Requesting Client System Name");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rOTPCFGS, "Requesting One Touch Preset Config");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rOTPCFGS1, "Requesting One Touch SubSys1 Preset Config");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rOTPCFGS2, "Requesting One Touch SubSys2 Preset Config");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rSDICFG, "Requesting Eye-Patten/Constellatino Ports Config");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rIRIGDATA, "Requesting IRIG Time Card Info");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rOnlyAGCA, "Requesting AGC A Only Log Setting");
+            this.Creater.Creater.Server.Send(strIPAddress, Constants.rPRSTNAME, "Requesting Last Loaded System Preset File Name");
 
             // bool70MHzCard and RC100Window are read here after SetUpSystem, which is expected to
             // set both. RC100Window is never assigned in this constructor, so if the flag is true

@@ -39,7 +39,7 @@ namespace RC600A
 				// skipped but the unit still receives the new configuration.
 				if (this.Cmbr[0] != null) this.Cmbr[0].SlaveMode(false, 0);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace RC600A
 				// gets 2 and combiner 2 gets 1, as set further down.
 				if (this.Cmbr[0] != null) this.Cmbr[0].SlaveMode(true, 2);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}		
 		}
 
@@ -87,7 +87,7 @@ namespace RC600A
 
 				if (this.Cmbr[1] != null) this.Cmbr[1].SlaveMode(false, 0);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -106,7 +106,7 @@ namespace RC600A
 
 				if (this.Cmbr[1] != null) this.Cmbr[1].SlaveMode(true, 1);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		
 		}
@@ -159,7 +159,7 @@ namespace RC600A
 
                     this.RC100Window.SlaveMode_1(false);
 
-                    this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+                    this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 				}
 			}
 		}
@@ -198,7 +198,7 @@ namespace RC600A
 				    this.RC100Window.SlaveAddr_1 = new string[2]{ "0173", "0102" };
                     this.RC100Window.SlaveMode_1(true);
 
-                    this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+                    this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 				}
 			}
 		}
@@ -238,7 +238,7 @@ namespace RC600A
 
                     this.RC100Window.SlaveMode_2(false);
 
-					this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+					this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 				}
 			}
 		}
@@ -277,7 +277,7 @@ namespace RC600A
 				    this.RC100Window.SlaveAddr_2 = new string[2]{ "0173", "0101" };
                     this.RC100Window.SlaveMode_2(true);
 
-					this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+					this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 				}
 			}
 		}
@@ -296,7 +296,7 @@ namespace RC600A
 
 				if (this.Cmbr[0] != null) this.Cmbr[0].DmdSlaveMode(false, 0);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -320,7 +320,7 @@ namespace RC600A
 				// 2 uses 3 or 4.
 				if (this.Cmbr[0] != null) this.Cmbr[0].DmdSlaveMode(true, 1);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -340,7 +340,7 @@ namespace RC600A
 			
 				if (this.Cmbr[0] != null) this.Cmbr[0].DmdSlaveMode(true, 2);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -358,7 +358,7 @@ namespace RC600A
 				
 				if (this.Cmbr[1] != null) this.Cmbr[1].DmdSlaveMode(false, 0);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -378,7 +378,7 @@ namespace RC600A
 
 				if (this.Cmbr[1] != null) this.Cmbr[1].DmdSlaveMode(true, 3);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -398,7 +398,7 @@ namespace RC600A
 				
 				if (this.Cmbr[1] != null) this.Cmbr[1].DmdSlaveMode(true, 4);
 
-				this.Creater.Creater.Server.Send(this.strIPAddress, (byte)130, this.SlaveConfig);
+				this.Creater.Creater.Server.Send(this.strIPAddress, Constants.sSLVCFG, this.SlaveConfig);
 			}
 		}
 
@@ -567,7 +567,7 @@ namespace RC600A
 
 			if( M == DialogResult.OK)
 			{
-				Creater.Creater.Server.Send(this.strIPAddress, (byte)140, "Remote Shutdown System");
+				Creater.Creater.Server.Send(this.strIPAddress, Constants.sRMTSHDN, "Remote Shutdown System");
 				this.Creater.Creater.NtwrkEventLog.WriteToLog("Unit at "+strIPAddress+" was issued Shutdown command.");
 			}
 			

@@ -768,12 +768,12 @@ namespace RC600A
                 lblPlayback.Text = "ON";
                 // Message id 160 notifies networked clients of the playback state for this
                 // channel.
-                Creater.Creater.Creater.Server.Send(Creater.IPAddress, 160, (object)new TapePbkType((int)this.Tag, true));
+                Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sTAPEPBK, (object)new TapePbkType((int)this.Tag, true));
             }
             else
             {
                 lblPlayback.Text = "OFF";
-                Creater.Creater.Creater.Server.Send(Creater.IPAddress, 160, (object)new TapePbkType((int)this.Tag, false));
+                Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sTAPEPBK, (object)new TapePbkType((int)this.Tag, false));
             }
 
             if (lblPlayback.Text == "ON")
@@ -924,7 +924,7 @@ namespace RC600A
             // Setting CF updates the receiver instance at this Tag and broadcasts message id 135
             // to clients.
             Creater.Creater.Rcvr[(int)Tag].SetCFOnOff(boolCF, intCFValue);
-            Creater.Creater.Creater.Server.Send(Creater.IPAddress, 135, (int)Tag, (object)new UserTypes.CF(boolCF, intCFValue));
+            Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sANTNACF, (int)Tag, (object)new UserTypes.CF(boolCF, intCFValue));
         }
 
         private void menuItemCF_ON_Click(object sender, System.EventArgs e)
@@ -935,7 +935,7 @@ namespace RC600A
             lblRSSI.Text = "ANTENNA";
             lblRSSI.ForeColor = Color.Yellow;
             Creater.Creater.Rcvr[(int)Tag].SetCFOnOff(boolCF, intCFValue);
-            Creater.Creater.Creater.Server.Send(Creater.IPAddress, 135, (int)Tag, (object)new UserTypes.CF(boolCF, intCFValue));
+            Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sANTNACF, (int)Tag, (object)new UserTypes.CF(boolCF, intCFValue));
         }
 
         private void txtCF_Click(object sender, System.EventArgs e)
@@ -955,7 +955,7 @@ namespace RC600A
                     intCFValue = Convert.ToInt16(txtCF.Text);
                     txtCF.BackColor = System.Drawing.SystemColors.ActiveBorder;
                     Creater.Creater.Rcvr[(int)Tag].SetCFOnOff(boolCF, intCFValue);
-                    Creater.Creater.Creater.Server.Send(Creater.IPAddress, 135, (int)Tag, (object)new UserTypes.CF(boolCF, intCFValue));
+                    Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sANTNACF, (int)Tag, (object)new UserTypes.CF(boolCF, intCFValue));
                 }
                 catch
                 {

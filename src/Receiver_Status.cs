@@ -211,27 +211,27 @@ namespace RC600A
                     // RDDH is queued before RDDL so that the high half of the DDC frequency is
                     // stored before the low half is appended.
                     theCommand = new UserTypes.CommandType("[0101RDDH000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     theCommand = new UserTypes.CommandType("[0101RDDL000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     break;
                 case 1:
                     theCommand = new UserTypes.CommandType("[0102RDDH000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     theCommand = new UserTypes.CommandType("[0102RDDL000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     break;
                 case 2:
                     theCommand = new UserTypes.CommandType("[0201RDDH000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     theCommand = new UserTypes.CommandType("[0201RDDL000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     break;
                 case 3:
                     theCommand = new UserTypes.CommandType("[0202RDDH000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     theCommand = new UserTypes.CommandType("[0202RDDL000000]", 300);
-                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                    this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                     break;
             }
             // Only an MD demod card is asked whether its demodulator is internal or external.
@@ -241,19 +241,19 @@ namespace RC600A
                 {
                     case 0:
                         theCommand = new UserTypes.CommandType("[0121RDMD000000]", 300);
-                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                         break;
                     case 1:
                         theCommand = new UserTypes.CommandType("[0122RDMD000000]", 300);
-                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                         break;
                     case 2:
                         theCommand = new UserTypes.CommandType("[0221RDMD000000]", 300);
-                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                         break;
                     case 3:
                         theCommand = new UserTypes.CommandType("[0222RDMD000000]", 300);
-                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, 0, theCommand.Delay, theCommand.Command);
+                        this.Creater.Creater.Server.Send(this.Creater.IPAddress, Constants.sSERCMD, theCommand.Delay, theCommand.Command);
                         break;
                 }
             }

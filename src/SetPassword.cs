@@ -132,7 +132,7 @@ namespace RC600A
 
 			// Send message to remote units to set Names
 			Creater.Creater.Creater.Server.Send(Creater.IPAddress,
-				131,
+				Constants.sSYSNAMES,
 				Creater.NamingWindow.SysNames);
 
 			txtPassword.Text = "";

@@ -251,7 +251,7 @@ namespace RC600A
                 Creater.NamingWindow.SpecNames.Card2_CH1Visible = sachart.ChartAreas[0].Visible;
             }
             // The full SpecNames object is sent on every change, not just the changed flag.
-            Creater.Creater.Creater.Server.Send(Creater.IPAddress, 142, Creater.NamingWindow.SpecNames);
+            Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sSPECNAMES, Creater.NamingWindow.SpecNames);
         }
 
         private void chkDisplayOff2_CheckedChanged(object sender, EventArgs e)
@@ -272,7 +272,7 @@ namespace RC600A
             {
                 Creater.NamingWindow.SpecNames.Card2_CH2Visible = sachart.ChartAreas[1].Visible;
             }
-            Creater.Creater.Creater.Server.Send(Creater.IPAddress, 142, Creater.NamingWindow.SpecNames);
+            Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sSPECNAMES, Creater.NamingWindow.SpecNames);
         }
 
         private void chkDisplayOff3_CheckedChanged(object sender, EventArgs e)
@@ -293,7 +293,7 @@ namespace RC600A
             {
                 Creater.NamingWindow.SpecNames.Card2_CH3Visible = sachart.ChartAreas[2].Visible;
             }
-            Creater.Creater.Creater.Server.Send(Creater.IPAddress, 142, Creater.NamingWindow.SpecNames);
+            Creater.Creater.Creater.Server.Send(Creater.IPAddress, Constants.sSPECNAMES, Creater.NamingWindow.SpecNames);
         }
 
         private void chkGridOn1_CheckedChanged(object sender, EventArgs e)

@@ -503,7 +503,7 @@ namespace RC600A
 					// throwing.
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -534,7 +534,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -563,7 +563,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -592,7 +592,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -621,7 +621,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -650,7 +650,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -679,7 +679,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -708,7 +708,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -737,7 +737,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}
@@ -766,7 +766,7 @@ namespace RC600A
 					Creater.LoadSubSystemSettings( 0 );
 					Creater.Creater.Creater.Server.Send( 
 						Creater.IPAddress, 
-						(byte) 0x91,    //NetWorking MSG ID
+						Constants.sSUBSYSSETT,    //NetWorking MSG ID
 						0,  // if it is 0 then send to all clients
 						Creater.SystemSetting );    //custom object
 				}

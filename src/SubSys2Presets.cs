@@ -498,7 +498,7 @@ namespace RC600A
                 this.Creater.LoadSubSystemSettings ( 1 );
                 // The send reads Creater.SystemSetting again after the load, so the device gets
                 // whatever the load left there.
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -514,7 +514,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[1];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -530,7 +530,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[2];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -546,7 +546,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[3];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -562,7 +562,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[4];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -578,7 +578,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[5];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -594,7 +594,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[6];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -610,7 +610,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[7];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -626,7 +626,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[8];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {
@@ -642,7 +642,7 @@ namespace RC600A
             {
                 this.Creater.SystemSetting = this.Creater.OTSubSys2PresetConfig.sysSettings[9];
                 this.Creater.LoadSubSystemSettings ( 1 );
-                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, 145, 1, Creater.SystemSetting );
+                this.Creater.Creater.Creater.Server.Send( Creater.IPAddress, Constants.sSUBSYSSETT, 1, Creater.SystemSetting );
             }
             catch ( System.Exception Ex )
             {

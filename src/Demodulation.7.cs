@@ -75,7 +75,7 @@ namespace RC600A
         /// </summary>
         private bool sweep_rate_set()
         {
-            double boltzman, carrier = 0, submit = 0, range;
+            double subcarrier, carrier = 0, submit = 0, range;
             UInt32 new_range;
 
             // In auto mode a parse failure is ignored and the derivation goes on with whatever
@@ -208,9 +208,9 @@ namespace RC600A
 						// 300000, then 300000*0.1+0.5 = 30000.5.
 						try
 						{
-							boltzman = MegKiloText_to_double(txtDataRateB.Text);
+							subcarrier = MegKiloText_to_double(txtDataRateB.Text);
 							carrier = MegKiloText_to_double(txtDataRateA.Text);
-							range = (carrier + boltzman) * 2.5;
+							range = (carrier + subcarrier) * 2.5;
 							new_range = (uint)range;
 
 							if (carrier >= 20000000)

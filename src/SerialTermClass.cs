@@ -32,7 +32,7 @@ namespace RC600A
 
         public byte[] byteArray; // Used in the output thread for port1 
         public byte byteCheckSum; // Used in the output thread for port1 
-        #region TENA15557 Firmware Version Issue CFXXX-08
+        #region Firmware version
         private CommandType CT;  // Used in the output thread for port1
         #endregion
 
@@ -54,7 +54,7 @@ namespace RC600A
 
         public Thread SerialOutputThread;
         public ManualResetEvent manualEventStopOutput;
-        #region TENA10825 Video fluctuation issue CF007-08
+        #region Video fluctuation
         private AutoResetEvent autoEventOutput;  // Event for serial output thread
         #endregion
         public byte[] byDisplayArray = new byte[1536]; // SDI video display data
@@ -463,7 +463,7 @@ namespace RC600A
             {
                 lock (Creater.SyncdOutputCmdsQueue) 
                 {
-                    Creater.SyncdOutputCmdsQueue.Enqueue(new CommandType(Cmd, DelayTime)); // CF002-08
+                    Creater.SyncdOutputCmdsQueue.Enqueue(new CommandType(Cmd, DelayTime));
                     // Enqueue the transaction
                 }
             }
@@ -1203,7 +1203,7 @@ namespace RC600A
                             {}
                         }
                         #endregion
-                        #region GroupPreset Update, TEN15474 Preset and group IN82 CF022-08
+                        #region GroupPreset Update
                         //Updating the data to the TCP server according to PHV and PHA received by the board for comparison.
                         if (CT.CardType == 0)
                         {
@@ -1422,7 +1422,7 @@ namespace RC600A
                     {
                         strInput = strInput + Convert.ToChar(buffer[i]);
                     }
-                    #region TENA10828_BD_#def_RFFT CFxxx-08
+                    #region Spectrum reply (RFFT)
                     // A spectrum reply has a length-prefixed body rather than a "]\r" terminator:
                     // "[0190RFFT" + 4-digit length + body. When a reply starts with "[0190RFFT",
                     // it is handled by this branch instead of the bracket scan below.
@@ -1668,7 +1668,7 @@ namespace RC600A
                     {
                         strInput = strInput + Convert.ToChar(buffer[i]);
                     }
-                    #region TENA10828_BD_#def_RFFT CFxxx-08
+                    #region Spectrum reply (RFFT)
                     int iRFFT = strInput.IndexOf("[0190RFFT");
                     if (iRFFT > -1)
                     {
@@ -2046,7 +2046,7 @@ namespace RC600A
                             {
                                 boolArrayInit = true;
                                
-                                #region TENA11302 SDI_Audio_Mapping
+                                #region SDI audio mapping
                                 lock (MsgBuffer)
                                 {
                                     MsgList = new List<byte>(MsgBuffer);

@@ -8,7 +8,7 @@ namespace RC600A
 		/// <summary>
 		/// This is the command code sent with every SlaveConfig update to the remote unit.
 		/// </summary>
-		private const byte SlaveConfigCommandCode = 130;
+		private const byte SlaveConfigCommandCode = Constants.sSLVCFG;
 
 		/// <summary>
 		/// The _Update methods apply the same radio-group logic as the matching _Click handlers.
@@ -689,7 +689,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -737,7 +737,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -778,7 +778,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -819,7 +819,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -867,7 +867,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -908,7 +908,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -951,7 +951,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -992,7 +992,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1040,7 +1040,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1081,7 +1081,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1122,7 +1122,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1165,7 +1165,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1213,7 +1213,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1255,7 +1255,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1296,7 +1296,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 
@@ -1341,7 +1341,7 @@ namespace RC600A
 				}
 
 				// make sure it is the latest network config
-				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, (object)SlaveConfig);
+				Creater.Creater.Server.Send(strIPAddress, SlaveConfigCommandCode, SlaveConfig);
 			}
 		}
 	}

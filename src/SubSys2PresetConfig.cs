@@ -737,9 +737,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_1.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_1_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[0] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_1.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_1_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[0] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[0] = LoadedSettings;
 			
 				//This sends the one touch message to the server
@@ -779,9 +779,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_2.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_2_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[1] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_2.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_2_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[1] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[1] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -821,9 +821,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_3.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_3_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[2] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_3.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_3_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[2] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[2] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -863,9 +863,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_4.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_4_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[3] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_4.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_4_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[3] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[3] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -905,9 +905,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_5.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_5_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[4] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_5.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_5_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[4] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[4] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -947,9 +947,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_6.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_6_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[5] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_6.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_6_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[5] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[5] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -989,9 +989,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_7.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_7_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[6] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_7.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_7_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[6] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[6] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -1031,9 +1031,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_8.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_8_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[7] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_8.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_8_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[7] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[7] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -1073,9 +1073,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_9.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_9_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[8] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_9.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_9_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[8] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[8] = LoadedSettings;
 			
 				//This sends the one touch settings
@@ -1115,9 +1115,9 @@ namespace RC600A
 					return;
 				}
 
-				this.txtPresetFile_10.Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.SubSys2PresetsWindow.btnPreset_10_Text = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
-				Creater.OTSubSys2PresetConfig.strFileNames[9] = ConfigFilePath.Substring((int)TempIndex+1, (int)(TempIndex1-(TempIndex+1)));
+				this.txtPresetFile_10.Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.SubSys2PresetsWindow.btnPreset_10_Text = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
+				Creater.OTSubSys2PresetConfig.strFileNames[9] = ConfigFilePath.Substring(TempIndex+1, TempIndex1-(TempIndex+1));
 				Creater.OTSubSys2PresetConfig.sysSettings[9] = LoadedSettings;
 			
 				//This sends the one touch settings

@@ -669,6 +669,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -700,6 +701,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -730,6 +732,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -760,6 +763,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -790,6 +794,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -820,6 +825,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -850,6 +856,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -880,6 +887,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -910,6 +918,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}
@@ -940,6 +949,7 @@ namespace RC600A
 				try {
 					using (System.IO.FileStream myStream = (System.IO.FileStream)openFileDialogPresets.OpenFile()) {
 						System.Runtime.Serialization.Formatters.Binary.BinaryFormatter myFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+						myFormatter.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings) myFormatter.Deserialize(myStream);
 						myStream.Close();
 					}

@@ -167,6 +167,7 @@ namespace RC600A
 				using (FileStream stream_ = (FileStream)openFileDialogSystem.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting = (SystemSettings) binFmt.Deserialize( stream_ );
@@ -227,6 +228,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogSubSystem.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting = (SystemSettings) binFmt.Deserialize( stream_ );
@@ -267,6 +269,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogSubSystem.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting = (SystemSettings) binFmt.Deserialize( stream_ );
@@ -307,6 +310,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogRcvr.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 0);
@@ -347,6 +351,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogRcvr.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 1);
@@ -389,6 +394,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogRcvr.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 2);
@@ -429,6 +435,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogRcvr.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetRcvrSetting( (RcvrSettings) binFmt.Deserialize( stream_ ), 3);
@@ -471,6 +478,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogCmbr.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetCmbrSetting( (CmbrSettings) binFmt.Deserialize( stream_ ), 0);
@@ -511,6 +519,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogCmbr.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetCmbrSetting( (CmbrSettings) binFmt.Deserialize( stream_ ), 1);
@@ -552,6 +561,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogDemod.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetDemodSetting( (DemodSettings) binFmt.Deserialize( stream_ ), 0);
@@ -591,6 +601,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogDemod.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						SystemSetting.SetDemodSetting( (DemodSettings) binFmt.Deserialize( stream_ ), 1);
@@ -631,6 +642,7 @@ namespace RC600A
 				using (Stream stream_ = openFileDialogDemod.OpenFile())
 				{
 					BinaryFormatter  binFmt = new BinaryFormatter();
+					binFmt.Binder = new RC600AStatus.GroupPresetBinder();
 					try
 					{
 						

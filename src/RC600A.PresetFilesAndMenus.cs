@@ -36,6 +36,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogDemod.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), 3);
@@ -75,6 +76,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogDemod.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), 4);
@@ -113,6 +115,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogDemod.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetDemodSetting((DemodSettings)bf.Deserialize(fs), 5);
@@ -151,6 +154,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogTape.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetTapeSetting((TapeSettings)bf.Deserialize(fs), 0);
@@ -189,6 +193,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogTape.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetTapeSetting((TapeSettings)bf.Deserialize(fs), 1);
@@ -241,6 +246,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogAudioSC.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 0);
@@ -279,6 +285,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogAudioSC.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 1);
@@ -317,6 +324,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogAudioSC.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 2);
@@ -355,6 +363,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogAudioSC.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 3);
@@ -393,6 +402,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogAudioSC.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 4);
@@ -431,6 +441,7 @@ namespace RC600A
                 using (FileStream fs = (FileStream)openFileDialogAudioSC.OpenFile())
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new RC600AStatus.GroupPresetBinder();
                     try
                     {
                         SystemSetting.SetAudioSCSetting((AudioSCSettings)bf.Deserialize(fs), 5);

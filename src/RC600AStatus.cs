@@ -1182,8 +1182,9 @@ namespace RC600A
 			}
 		}
 
-		// Group preset files hold the program's own types and plain data from the core library.
-		private sealed class GroupPresetBinder : SerializationBinder
+		// Preset files and the unit's messages hold the program's own types and plain data from
+		// the core library.
+		internal sealed class GroupPresetBinder : SerializationBinder
 		{
 			public override Type BindToType(string assemblyName, string typeName)
 			{
@@ -1197,7 +1198,7 @@ namespace RC600A
 				else if (name == typeof(object).Assembly.GetName().Name)
 					type = Type.GetType(typeName + ", " + assemblyName);
 				if (type == null || !IsAllowed(type))
-					throw new SerializationException("Unexpected type in group preset file: " + typeName);
+					throw new SerializationException("Unexpected type in preset file or message: " + typeName);
 				return type;
 			}
 

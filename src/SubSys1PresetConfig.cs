@@ -727,6 +727,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -769,6 +770,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -811,6 +813,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -853,6 +856,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -895,6 +899,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -937,6 +942,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -979,6 +985,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -1021,6 +1028,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -1063,6 +1071,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}
@@ -1105,6 +1114,7 @@ namespace RC600A
 					using (Stream SettingsFileStream = openFileDialogPresets.OpenFile()) 
 					{
 						BinaryFormatter binaryFmt1 = new BinaryFormatter();
+						binaryFmt1.Binder = new RC600AStatus.GroupPresetBinder();
 						LoadedSettings = (SystemSettings)binaryFmt1.Deserialize(SettingsFileStream);
 						SettingsFileStream.Close();
 					}

@@ -23,6 +23,7 @@ namespace RC600A {
 
         public TCPCommandEventArgs(byte[] CmdArray, SocketPacket SP) { //constructor
             BinaryFormatter mySerializer = new BinaryFormatter();
+            mySerializer.Binder = new RC600AStatus.GroupPresetBinder();
             this.strClientName = SP.m_clientName;
             this.strChassisAddress = SP.m_clientAddress;
 

@@ -1,7 +1,13 @@
 using System;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -192,6 +198,28 @@ namespace RC600A.Tests
 				Assert.True(Harness.Until(() => c.MySystem.SysSett.GetRcvrSetting(2).InputFreq == 2345.5), "unit's sub-system settings received");
 			}
 			finally { MainWindowTests.Shut(main, u1); }
+		}
+
+		[Fact]
+		public void AUnitMessageHoldingATypeFromOutsideTheProgramIsRefused()
+		{
+			TcpListener unit = new TcpListener(IPAddress.Loopback, 0);
+			unit.Start();
+			ChassisSocket cs = new ChassisSocket(null);
+			cs.mySocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+			try
+			{
+				cs.mySocket.Connect((IPEndPoint)unit.LocalEndpoint);
+				// A system name message whose payload is a list of strings, framed as the unit frames it.
+				MemoryStream ms = new MemoryStream();
+				new BinaryFormatter().Serialize(ms, new StringCollection { "01 Unit" });
+				byte[] frame = new byte[ms.Length + 6];
+				frame[0] = frame[frame.Length - 1] = Constants.sSYSNME;
+				BitConverter.GetBytes(frame.Length).CopyTo(frame, 1);
+				ms.ToArray().CopyTo(frame, 5);
+				Assert.Throws<SerializationException>(() => new TCPCommandEventArgs(frame, new SocketPacket(cs, true, "", new byte[0])));
+			}
+			finally { cs.mySocket.Close(); unit.Stop(); }
 		}
 
 		static string Text(Control panel, string label)

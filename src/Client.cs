@@ -99,6 +99,13 @@ namespace RC600A
 		{
 			try 
 			{
+				// No port was read from ListenPort.ini (no file, no ListenPort line or no number):
+				// Bind would take a random port that no remote knows.
+				if (strListenPort == 0)
+				{
+					MessageBox.Show("No listen port is set in " + Application.StartupPath + "\\ListenPort.ini; remote connections are not accepted.");
+					return;
+				}
 				// Create the listening socket...
 				m_socListener = new Socket(AddressFamily.InterNetwork, 
 					SocketType.Stream, ProtocolType.Tcp);
@@ -351,9 +358,14 @@ namespace RC600A
 						
 						myTCPEvent = new TCPCommandEventArgs(byTempArray,theSockId);		
 				
+					// Only a Full Control remote may command the cards; a Status Only or Remote
+					// Lockout remote may still query them (Rxxx) for its status windows.
+					ConnectionType conType = theSockId.m_currentRemoteSocket.myConnectionInfo.myConnectionType;
 					switch(byCmdType)
 					{
 						case 0:
+							if (conType != ConnectionType.FullCtrl && !((conType == ConnectionType.StatusOnly || conType == ConnectionType.RemoteLockout) && myTCPEvent.StringCmd.Substring(5, 1) == "R"))
+								break;
                                 if (myTCPEvent.StringCmd.Substring(1, 4) == "0190") // If the command was destined for Spectral1
                                     Creater.CommSpectral1.AddToOutputQueue(myTCPEvent.StringCmd, myTCPEvent.SerCmdDelay);
                                 else if (myTCPEvent.StringCmd.Substring(1, 4) == "0290") // If the command was destined for Spectral2
@@ -362,12 +374,16 @@ namespace RC600A
                                     Creater.Comm1.AddToOutputQueue(myTCPEvent.StringCmd, myTCPEvent.SerCmdDelay);
 							break;
 						case 192 :
+							if (conType != ConnectionType.FullCtrl)
+								break;
 							Creater.Comm1.AddToOutputQueue("\r",300,1);
 							Creater.Comm1.AddToOutputQueue("CONN 3\r",300,1);
 							Creater.Comm1.AddToOutputQueue(myTCPEvent.StringCmd,myTCPEvent.SerCmdDelay,1);
 							Creater.Comm1.AddToOutputQueue("RLSE 3\r",300,1);
 							break;
 						case 193 :
+							if (conType != ConnectionType.FullCtrl)
+								break;
 							Creater.Comm1.AddToOutputQueue("\n",200,2,myTCPEvent.StringCmd);
 							Creater.Comm1.AddToOutputQueue("vx c 0.55\n",200,2,myTCPEvent.StringCmd);
 							for(int i = 0; i < 1030; i++)

@@ -640,35 +640,6 @@ namespace RC600A
 					}
 					i++;
 				}
-				if(!Found)
-				{
-					Demod = new Demodulation(this.Creater, instance + 4);
-					Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
-
-					btnDemod.Text = "NONE";
-					boolFM_Only = true;
-					btnDemod.Visible = false;
-					lblDemod.Visible = false;
-					
-					tabVideoCtrl.Visible = false;
-					lblFMPol.Visible = false;
-					cboFMPol.Visible = false;
-
-					lblDemod.Visible = false;
-					btnDemod.Visible = false;
-					btnBreakLock.Visible = false;
-
-					lblDeRandomizer.Visible = false;
-					lblDeRandomizerState.Visible = false;
-					cboIFBW.Visible = false;
-					lblIFBW.Visible = false;
-					this.chkAuto_IF_BW.Visible = false;
-
-					lbl_DataRateA.Visible = false;
-					lblDataRateA.Visible = false;
-					lbl_DataRateB.Visible = false;
-					lblDataRateB.Visible = false;
-				}
 			}
 			else if (instance == 1)
 			{
@@ -676,6 +647,7 @@ namespace RC600A
 				{
 					if(Creater.SystemCards[i].UpperAddr == 2 && Creater.SystemCards[i].LowerAddr == 9)
 					{
+						Found = true;
 						if (Creater.SystemCards[i].Name.Substring(0, 7) == "PCR616N")
 						{
 							IsDemodSemco = true;
@@ -741,6 +713,35 @@ namespace RC600A
 					}
 					i++;
 				}
+			}
+			if(!Found)
+			{
+				Demod = new Demodulation(this.Creater, instance + 4);
+				Demod.DemodFormat += new DemodEventHandler(Demod_DemodFormat);
+
+				btnDemod.Text = "NONE";
+				boolFM_Only = true;
+				btnDemod.Visible = false;
+				lblDemod.Visible = false;
+				
+				tabVideoCtrl.Visible = false;
+				lblFMPol.Visible = false;
+				cboFMPol.Visible = false;
+
+				lblDemod.Visible = false;
+				btnDemod.Visible = false;
+				btnBreakLock.Visible = false;
+
+				lblDeRandomizer.Visible = false;
+				lblDeRandomizerState.Visible = false;
+				cboIFBW.Visible = false;
+				lblIFBW.Visible = false;
+				this.chkAuto_IF_BW.Visible = false;
+
+				lbl_DataRateA.Visible = false;
+				lblDataRateA.Visible = false;
+				lbl_DataRateB.Visible = false;
+				lblDataRateB.Visible = false;
 			}
 			#endregion
 
@@ -4860,7 +4861,7 @@ namespace RC600A
 
 		public void AMFilter_Set(decimal decFreq)
 		{
-			if(strName.Contains("DvCmbPsPtD"))
+			if(strName.Contains("DvCmbPrPtD"))
 			{
 				this.Presets.AMFilterFreq = decFreq;
 				this.CmdsOut.CAMF(decFreq.ToString(), true);

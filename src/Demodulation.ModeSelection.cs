@@ -1077,6 +1077,7 @@ namespace RC600A
                 loop_bw_carrier_set();
                 loop_bw_carrier_divide_set();
                 CmdsOut.CDRG(0x7FFF, 0x0B);
+                CmdsOut.CMOD("E");
                 strDemodMode = cboDemod.SelectedItem.ToString();
                 CmdsOut.CINL("0");
                 CmdsOut.CDEM("11");

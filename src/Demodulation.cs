@@ -790,9 +790,11 @@ namespace RC600A
             {
                 components.Dispose();
             }
-            // The handler is detached on both paths. Otherwise the long-lived socket would keep
-            // this form reachable and keep routing commands to a disposed form.
+            // The handlers are detached on both paths. Otherwise the long-lived socket and chassis
+            // would keep this form reachable and keep routing commands and video config changes
+            // to a disposed form.
             Creater.myChassisSocket.Command -= new CommandEventHandler(myChassisSocket_Command);
+            this.Creater.Creater.VidConfigUpdated -= new System.EventHandler(this.Creater_VidConfigUpdated);
 
             base.Dispose( disposing );
         }

@@ -62,6 +62,13 @@ namespace RC600A.Tests
 				Assert.True(d.SM.Visible);
 				Harness.Field<ComboBox>(d.SM, "cboOutput3").SelectedItem = "6 (Analog)";
 				Assert.True(Harness.Until(() => Got(got, "[0101CCPT620000]")), "output routed");
+
+				// PM/PSK, offered by a card with the sub-carrier option, is sent as a mode too.
+				ComboBox mode = Harness.Field<ComboBox>(d, "cboDemod");
+				Assert.True(Harness.Until(() => mode.Items.Contains("PM/PSK")), "PM/PSK offered");
+				// Its rates are checked as it is chosen; what their messages say does not matter here.
+				Harness.Answer(DialogResult.OK, () => mode.SelectedItem = "PM/PSK");
+				Assert.True(Harness.Until(() => Saw(seen, "0101RMODE00000")), "PM/PSK sent");
 			}
 			finally { Harness.Close(main); u1.Kill(); }
 		}

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,7 +44,8 @@ namespace RC600A.Tests
 		{
 			// Sub-system presets are offered for a unit with channel 4.
 			Process u;
-			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, fourChannels: true));
+			List<string> received = new List<string>();
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, received: received, fourChannels: true));
 			RC600A w = null;
 			try
 			{
@@ -69,14 +72,17 @@ namespace RC600A.Tests
 
 				freq.Value = 2250;
 				Assert.True(Harness.Until(() => w.Rcvr[0].CurrentNumUpDnRF == 2250), "unit retuned");
+				lock (received) received.Clear();
 				foreach (string[] k in kinds)
 				{
 					lock (sent) sent.Clear();
 					FileDialogAnswer(Harness.Field<FileDialog>(w, "openFileDialog" + k[2]), Path.Combine(dir, k[0]), () => Harness.Click(w, k[1]));
 					Assert.True(Harness.Until(() => Has(sent, k[3])), k[1] + " sent to the unit");
 				}
-				// The unit tunes its receiver to the loaded settings and reports it.
+				// The unit tunes its receiver to the loaded settings and reports it; the post-D
+				// combiner gets its AM filter too.
 				Assert.Equal(2300, freq.Value);
+				Assert.True(Harness.Until(() => Has(received, "[0105CAMF")), "combiner AM filter sent");
 				Assert.True(Harness.Until(() => w.Rcvr[0].CurrentNumUpDnRF == 2300), "unit tuned to the preset");
 			}
 			finally { Shut(main, w, u); }
@@ -197,12 +203,34 @@ namespace RC600A.Tests
 				w.Close();
 				Harness.Pump(1000);
 				Assert.True(w.IsDisposed);
+				Assert.Null(Harness.Field<EventHandler>(c, "VidConfigUpdated"));
 
 				w = OpenControl(c);
 				Assert.True(Harness.Until(() => Harness.Field<MenuItem>(w, "Ch2_Chan1").Checked), "slave config from the unit");
 				Assert.True(Harness.Field<Label>(w.Rcvr[1], "lblSlavedTo").Visible);
 				Harness.Field<NumericUpDown>(w.Rcvr[0], "numUpDnRF").Value = 2320;
 				Assert.True(Harness.Until(() => Harness.Field<NumericUpDown>(w.Rcvr[1], "numUpDnRF").Value == 2320, 20000), "slave follows");
+			}
+			finally { Shut(main, w, u); }
+		}
+
+		[Fact]
+		public void SecondCombinerWithoutItsIFCardHidesItsDemodAndLetsGoOfTheUnitWhenClosed()
+		{
+			Process u;
+			RC600AStatus main = Harness.Connect(Harness.StartUnit(out u, fourChannels: true));
+			RC600A w = null;
+			try
+			{
+				Chassis c = Harness.Chassis(main)[0];
+				// A chassis without combiner 2's IF card (2/9).
+				c.MySystem.SysCardConfig = c.MySystem.SysCardConfig.Where(k => k == null || k.UpperAddr != 2 || k.LowerAddr != 9).ToArray();
+				w = OpenControl(c);
+				Assert.NotNull(w.Cmbr[1].Demod);
+				Assert.False(Harness.Field<Button>(w.Cmbr[1], "btnDemod").Visible);
+				w.Close();
+				Harness.Pump(1000);
+				Assert.DoesNotContain(Harness.Field<CommandEventHandler>(c.myChassisSocket, "Command").GetInvocationList(), h => h.Target is Combiner);
 			}
 			finally { Shut(main, w, u); }
 		}
@@ -219,14 +247,19 @@ namespace RC600A.Tests
 				w = OpenControl(c);
 				List<string> sent = Echoes(c);
 				string dir = TempDir();
-				string rcvr = Path.Combine(dir, "rcvr.rcv"), text = Path.Combine(dir, "text.chs");
+				string rcvr = Path.Combine(dir, "rcvr.rcv"), text = Path.Combine(dir, "text.chs"), list = Path.Combine(dir, "list.rcv");
 				FileDialogAnswer(Harness.Field<FileDialog>(w, "saveFileDialogRcvr"), rcvr, () => Harness.Click(w, "Chan1Save"));
 				File.WriteAllText(text, "no preset");
+				// A list of strings saved by another program: its type is refused before it is built.
+				using (FileStream fs = File.Create(list))
+					new BinaryFormatter().Serialize(fs, new StringCollection { "no preset" });
 
 				List<string> shown = FileDialogAnswer(Harness.Field<FileDialog>(w, "openFileDialogSystem"), rcvr, () => Harness.Click(w, "SystemLoad"));
 				shown.AddRange(FileDialogAnswer(Harness.Field<FileDialog>(w, "openFileDialogRcvr"), text, () => Harness.Click(w, "Chan1Load")));
+				shown.AddRange(FileDialogAnswer(Harness.Field<FileDialog>(w, "openFileDialogRcvr"), list, () => Harness.Click(w, "Chan1Load")));
 				Harness.Pump(1500);
-				Assert.Equal(2, shown.Count(m => m.Contains("not compatible")));
+				Assert.Equal(3, shown.Count(m => m.Contains("not compatible")));
+				Assert.Contains(shown, m => m.Contains("Unexpected type"));
 				lock (sent) Assert.Empty(sent.Where(s => s == "90" || s == "92"));
 			}
 			finally { Shut(main, w, u); }

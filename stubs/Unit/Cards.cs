@@ -79,6 +79,8 @@ namespace UnitStandIn
 				values[RF[c] + ":MAFL"] = "1";
 				values[IF[c] + ":LCK"] = "11";
 				values[IF[c] + ":MOD"] = "0";
+				// The demods have the sub-carrier option, which offers PM/PSK.
+				values[IF[c] + ":SCA"] = "1";
 				values[AGC[c] + ":GCZ"] = "OF";
 				values[AGC[c] + ":GCF"] = "OF";
 				values[AGC[c] + ":MRSI"] = "83145";
